@@ -11,7 +11,7 @@ namespace DravoLia.Core
     /// by position, not by name, so each run of AddWithValue calls must follow the placeholder
     /// order of its SQL text.
     /// </summary>
-    public class ProductAccess : ConnectionAccess, IProductAccess
+    public class ProductAccess : ConnectionAccess, IProductAccess, IProductService
     {
 
         /// <summary>
@@ -488,30 +488,30 @@ namespace DravoLia.Core
             }
             else if (size_id == "Quart(Lbs)")
             {
-                dblcustomGallon = weight * 0.25;
+                dblcustomGallon = weight * 4;
                 dblcustomQuart = weight;
-                dblcustomPint = weight * 2 * 453.592;
-                dblcustomGallonGram = weight * 0.25 * 453.592;
+                dblcustomPint = weight / 2 * 453.592;
+                dblcustomGallonGram = weight * 4 * 453.592;
                 dblcustomQuartGram = weight * 453.592;
 
-                dblcustom5GallonLbs = weight * 1.25;
-                dblcustom5GallonKg = weight * 1.25 * 0.45359237;
+                dblcustom5GallonLbs = weight * 20;
+                dblcustom5GallonKg = weight * 20 * 0.45359237;
 
             }
             else if (size_id == "Pint(Grams)")
             {
-                dblcustomGallon = weight * 0.125 / 453.592;
-                dblcustomQuart = weight * 0.5 / 453.592;
+                dblcustomGallon = weight * 8 / 453.592;
+                dblcustomQuart = weight * 2 / 453.592;
                 dblcustomPint = weight;
-                dblcustomGallonGram = weight * 0.125;
-                dblcustomQuartGram = weight * 0.5;
-                dblcustom5GallonLbs = weight * 0.625 / 453.592;
-                dblcustom5GallonKg = weight * 0.625 / 1000;
+                dblcustomGallonGram = weight * 8;
+                dblcustomQuartGram = weight * 2;
+                dblcustom5GallonLbs = weight * 40 / 453.592;
+                dblcustom5GallonKg = weight * 40 / 1000;
             }
             else if (size_id == "Gallon(Grams)")
             {
                 dblcustomGallon = weight / 453.592;
-                dblcustomQuart = weight * 4 / 453.592;
+                dblcustomQuart = weight / 4 / 453.592;
                 dblcustomPint = weight / 8;
                 dblcustomGallonGram = weight;
                 dblcustomQuartGram = weight / 4;
@@ -520,20 +520,20 @@ namespace DravoLia.Core
             }
             else if (size_id == "Quart(Grams)")
             {
-                dblcustomGallon = weight * 0.25 / 453.592;
+                dblcustomGallon = weight * 4 / 453.592;
                 dblcustomQuart = weight / 453.592;
-                dblcustomPint = weight * 2;
-                dblcustomGallonGram = weight * 0.25;
+                dblcustomPint = weight / 2;
+                dblcustomGallonGram = weight * 4;
                 dblcustomQuartGram = weight;
-                dblcustom5GallonLbs = weight * 1.25 / 453.592;
-                dblcustom5GallonKg = weight * 1.25 / 1000;
+                dblcustom5GallonLbs = weight * 20 / 453.592;
+                dblcustom5GallonKg = weight * 20 / 1000;
             }
             else if (size_id == "5 Gallon(Lbs)")
             {
                 dblcustomGallon = weight / 5;
                 dblcustomQuart = weight / 20;
                 dblcustomPint = weight / 40 * 453.592;
-                dblcustomGallonGram = weight * 5 * 453.592;
+                dblcustomGallonGram = weight / 5 * 453.592;
                 dblcustomQuartGram = weight / 20 * 453.592;
                 dblcustom5GallonLbs = weight;
                 dblcustom5GallonKg = weight * 0.45359237;
@@ -543,7 +543,7 @@ namespace DravoLia.Core
                 dblcustomGallon = weight / 5 / 0.45359237;
                 dblcustomQuart = weight / 20 / 0.45359237;
                 dblcustomPint = weight / 40 * 1000;
-                dblcustomGallonGram = weight * 5 * 1000;
+                dblcustomGallonGram = weight / 5 * 1000;
                 dblcustomQuartGram = weight / 20 * 1000;
                 dblcustom5GallonLbs = weight / 0.45359237;
                 dblcustom5GallonKg = weight;
@@ -605,13 +605,14 @@ namespace DravoLia.Core
          public string pint(string Ink_num, string Item_code, string Item_desc, double weight, double price)
          {
              string strSqlQuery = "";
-             // For a pint of 453.592 g this gives gallon 0.125, quarts 0.5 and gallon grams
-             // 56.699.
-             double dblannulargallon = weight * 0.125 / 453.592;
-             double dblannularquarts = weight * 0.5 / 453.592;
-             double dblannulargallongrams = weight * 0.125;
-             double dblannular5gallonLbs = weight * 0.625 / 453.592;
-             double dblannular5gallonkg = weight * 0.625 * 1000;
+             // For a pint of 453.592 g this gives gallon 8, quarts 2 and gallon grams
+             // 3628.736.
+             double dblannulargallon = weight * 8 / 453.592;
+             double dblannularquarts = weight * 2 / 453.592;
+             double dblannulargallongrams = weight * 8;
+             double dblannularquartgrams = weight * 2;
+             double dblannular5gallonLbs = weight * 40 / 453.592;
+             double dblannular5gallonkg = weight * 40 / 1000;
              using (OleDbConnection con = new OleDbConnection(ConnectionString))
              {
                  OleDbCommand cmd = new OleDbCommand();
@@ -621,16 +622,17 @@ namespace DravoLia.Core
                      cmd.Connection = con;
                      cmd.CommandType = CommandType.Text;
                      cmd.CommandText = Scripts.sqlinsetweight;
-                     // Ten values are bound here, in this order, by position against the same
-                     // script that gallon uses.
+                     // Eleven values are bound here, by position against the same script that
+                     // gallon uses and in gallon's order.
                      cmd.Parameters.AddWithValue("@custominkid", Ink_num);
                      cmd.Parameters.AddWithValue("@custominknumber", Item_code);
                      cmd.Parameters.AddWithValue("@customdescription", Item_desc);
                      cmd.Parameters.AddWithValue("@price", price);
                      cmd.Parameters.AddWithValue("@gallonlbs", dblannulargallon);
                      cmd.Parameters.AddWithValue("@quartsLbs", dblannularquarts);
-                     cmd.Parameters.AddWithValue("@pintGrams", weight);
                      cmd.Parameters.AddWithValue("@gallonGrams ", dblannulargallongrams);
+                     cmd.Parameters.AddWithValue("@quartsGrams", dblannularquartgrams);
+                     cmd.Parameters.AddWithValue("@pintGrams", weight);
                      cmd.Parameters.AddWithValue("@fivegallonLbs ", dblannular5gallonLbs);
                      cmd.Parameters.AddWithValue("@fivegallonkg ", dblannular5gallonkg);
                      strSqlQuery = cmd.ExecuteNonQuery().ToString();

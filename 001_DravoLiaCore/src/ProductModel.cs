@@ -1,0 +1,7 @@
+namespace DravoLia.Core
+{
+    public class ProductModel
+    {
+        public string ColorId { get; set; }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Reflection;
+using System.IO;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Makes databases from the program's BrideZa.sql and points dbpath at them.</summary>
+    static class Database
+    {
+        public static string ConnectionString(string path)
+        {
+            return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + path + ";Jet OLEDB:Database Password= x;Persist Security Info=True";
+        }
+
+        public static string Create(string path)
+        {
+            if (Path.GetDirectoryName(path) != "")
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Delete(path);
+            using (var con = new SqliteConnection("Data Source=" + path))
+            {
+                con.Open();
+                using (var cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BrideZa.sql"));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            return path;
+        }
+
+        /// <summary>A fresh database that dbpath names.</summary>
+        public static string Fresh()
+        {
+            string path = Create(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.mdb"));
+            SetAppSetting("dbpath", ConnectionString(path));
+            return path;
+        }
+
+        /// <summary>Sets an appSetting of this process, as the program's config file would.</summary>
+        public static void SetAppSetting(string key, string value)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings[key].Value = value;
+            config.Save();
+            ConfigurationManager.RefreshSection("appSettings");
+            Assert.Equal(value, ConfigurationManager.AppSettings[key]);
+        }
+
+        public static object Scalar(string path, string sql)
+        {
+            using (var con = new SqliteConnection("Data Source=" + path))
+            {
+                con.Open();
+                using (var cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
+    }
+}
