@@ -44,6 +44,7 @@ namespace TaldeLix
             this.btn_priceCalculation = new System.Windows.Forms.Button();
             this.btn_aboutus = new System.Windows.Forms.Button();
             this.btn_home = new System.Windows.Forms.Button();
+            this.btn_exit = new System.Windows.Forms.Button();
             this.Homepage = new System.Windows.Forms.Panel();
             this.PriceCalc = new System.Windows.Forms.Panel();
             this.Aboutus = new System.Windows.Forms.Panel();
@@ -127,6 +128,7 @@ namespace TaldeLix
             this.panel1.Controls.Add(this.btn_priceCalculation);
             this.panel1.Controls.Add(this.btn_aboutus);
             this.panel1.Controls.Add(this.btn_home);
+            this.panel1.Controls.Add(this.btn_exit);
             this.panel1.Location = new System.Drawing.Point(0, 57);
             this.panel1.Margin = new System.Windows.Forms.Padding(6);
             this.panel1.Name = "panel1";
@@ -255,11 +257,22 @@ namespace TaldeLix
             // 
             // btn_home
             // 
-            this.btn_home.ForeColor = System.Drawing.Color.Transparent;
-            this.btn_home.Location = new System.Drawing.Point(634, 7);
+            this.btn_home.ForeColor = System.Drawing.Color.Black;
+            this.btn_home.Location = new System.Drawing.Point(7, 3);
             this.btn_home.Name = "btn_home";
-            this.btn_home.Size = new System.Drawing.Size(142, 35);
+            this.btn_home.Size = new System.Drawing.Size(85, 47);
             this.btn_home.TabIndex = 9;
+            this.btn_home.Text = "Home";
+            this.btn_home.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // btn_exit
+            // 
+            this.btn_exit.Location = new System.Drawing.Point(1208, 3);
+            this.btn_exit.Name = "btn_exit";
+            this.btn_exit.Size = new System.Drawing.Size(135, 47);
+            this.btn_exit.TabIndex = 14;
+            this.btn_exit.Text = "Exit";
+            this.btn_exit.Click += new System.EventHandler(this.bt_exit_Click);
             // 
             // Homepage
             // 

@@ -880,7 +880,7 @@ namespace TaldeLix
                 string filePath;
 
                 filePath = @"C:\temp\PriceBill_" + DateTime.Now.Ticks.ToString() + ".pdf".ToString();
-                iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 10, 10, 10, 10);
+                iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 10, 10, 10, 10);
                 iTextSharp.text.pdf.PdfWriter wri = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new System.IO.FileStream(filePath, System.IO.FileMode.Create));
                 doc.Open();
                 iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(System.Configuration.ConfigurationManager.AppSettings["logopath"].ToString());

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TaldeLix
+{
+    public partial class Downloadloding : Form
+    {
+        public Downloadloding()
+        {
+            InitializeComponent();
+        }
+    }
+}
