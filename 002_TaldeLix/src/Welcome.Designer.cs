@@ -137,8 +137,9 @@ namespace TaldeLix
             // 
             // btn_pdf
             // 
-            this.btn_pdf.Location = new System.Drawing.Point(7, 3);
+            this.btn_pdf.Location = new System.Drawing.Point(918, 3);
             this.btn_pdf.Name = "btn_pdf";
+            this.btn_pdf.Text = "PDF";
             // 
             // 
             // 
@@ -154,8 +155,9 @@ namespace TaldeLix
             // 
             // btn_save
             // 
-            this.btn_save.Location = new System.Drawing.Point(7, 3);
+            this.btn_save.Location = new System.Drawing.Point(777, 3);
             this.btn_save.Name = "btn_save";
+            this.btn_save.Text = "Save";
             // 
             // 
             // 
@@ -687,7 +689,7 @@ namespace TaldeLix
             // Welcome
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 26F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1350, 833);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.Item_Master_Panel);

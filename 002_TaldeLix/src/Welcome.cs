@@ -147,7 +147,7 @@ namespace TaldeLix
             dpdw_pallet.ValueMember = "PantoneId";
             Aboutus.Visible = true;
             contac.Visible = false;
-            Item_Master_Panel.Visible = true;
+            Item_Master_Panel.Visible = false;
             PriceCalc.Visible = true;
 
             var sizeDataTable = objProductAccess.GetCylinersize();
