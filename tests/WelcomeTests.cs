@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using TaldeLix;
@@ -12,7 +13,7 @@ namespace Tests
 {
     public class WelcomeTests
     {
-        const string Engine = @"SOFTWARE\Classes\Installer\Products\00004109D30000000000000000F01FEC";
+        const string Products = @"SOFTWARE\Classes\Installer\Products", Code = "00004109D30000000000000000F01FEC", Engine = Products + @"\" + Code;
 
         [Fact]
         public void StartsAsProgramStartsIt()
@@ -23,7 +24,10 @@ namespace Tests
             Database.Create(Path.Combine(folder, "BrideZa.mdb"));
             using (Process program = Process.Start(new ProcessStartInfo("mono", "TaldeLix.exe") { WorkingDirectory = folder, UseShellExecute = false }))
             {
-                Window.Until(() => Registry.LocalMachine.OpenSubKey(Engine) != null);
+                // Asks for the key's name only: the key is read once the installer has written it.
+                RegistryKey products = Registry.LocalMachine.CreateSubKey(Products);
+                Window.Until(() => products.GetSubKeyNames().Contains(Code, StringComparer.OrdinalIgnoreCase));
+                Thread.Sleep(1000);
                 program.Kill();
             }
             Assert.Contains("Access database engine", (string)Registry.LocalMachine.OpenSubKey(Engine).GetValue("PRODUCTNAME"));

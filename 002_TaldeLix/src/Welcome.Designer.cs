@@ -305,7 +305,7 @@ namespace TaldeLix
             this.groupBox1.Margin = new System.Windows.Forms.Padding(6);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Padding = new System.Windows.Forms.Padding(6);
-            this.groupBox1.Size = new System.Drawing.Size(1351, 514);
+            this.groupBox1.Size = new System.Drawing.Size(910, 514);
             this.groupBox1.TabIndex = 2;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Ink Calculation";
@@ -436,7 +436,6 @@ namespace TaldeLix
             this.dpdw_inknum.Size = new System.Drawing.Size(263, 31);
             this.dpdw_inknum.TabIndex = 3;
             this.dpdw_inknum.ThemeName = "Windows7";
-            this.dpdw_inknum.Visible = false;
             ((Telerik.WinControls.UI.RadDropDownListElement)(this.dpdw_inknum.GetChildAt(0))).ArrowImageLocation = Telerik.WinControls.UI.ArrowImageLocation.Middle;
             ((Telerik.WinControls.UI.RadDropDownListElement)(this.dpdw_inknum.GetChildAt(0))).ArrowButton.Margin = new System.Windows.Forms.Padding(130, 0, 0, 0);
             ((Telerik.WinControls.UI.RadDropDownListElement)(this.dpdw_inknum.GetChildAt(0))).ArrowButton.MinSize = new System.Drawing.Size(40, 50);
@@ -448,14 +447,13 @@ namespace TaldeLix
             // 
             this.dpdw_containersize.BackColor = System.Drawing.Color.Transparent;
             this.dpdw_containersize.DropDownAnimationEnabled = false;
-            this.dpdw_containersize.Location = new System.Drawing.Point(648, 23);
+            this.dpdw_containersize.Location = new System.Drawing.Point(648, 100);
             this.dpdw_containersize.Margin = new System.Windows.Forms.Padding(5);
             this.dpdw_containersize.MaxDropDownItems = 5;
             this.dpdw_containersize.Name = "dpdw_containersize";
             this.dpdw_containersize.Size = new System.Drawing.Size(263, 31);
             this.dpdw_containersize.TabIndex = 2;
             this.dpdw_containersize.ThemeName = "Windows7";
-            this.dpdw_containersize.Visible = false;
             ((Telerik.WinControls.UI.RadDropDownListElement)(this.dpdw_containersize.GetChildAt(0))).ArrowImageLocation = Telerik.WinControls.UI.ArrowImageLocation.Middle;
             ((Telerik.WinControls.UI.RadDropDownListElement)(this.dpdw_containersize.GetChildAt(0))).ArrowButton.Margin = new System.Windows.Forms.Padding(130, 0, 0, 0);
             ((Telerik.WinControls.UI.RadDropDownListElement)(this.dpdw_containersize.GetChildAt(0))).ArrowButton.MinSize = new System.Drawing.Size(40, 50);
@@ -466,7 +464,7 @@ namespace TaldeLix
             // radLabel6
             // 
             this.radLabel6.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.radLabel6.Location = new System.Drawing.Point(418, 23);
+            this.radLabel6.Location = new System.Drawing.Point(418, 100);
             this.radLabel6.Margin = new System.Windows.Forms.Padding(6);
             this.radLabel6.Name = "radLabel6";
             // 
@@ -504,7 +502,6 @@ namespace TaldeLix
             this.radLabel5.Size = new System.Drawing.Size(133, 31);
             this.radLabel5.TabIndex = 6;
             this.radLabel5.Text = "Ink Name :";
-            this.radLabel5.Visible = false;
             // 
             // contac
             // 

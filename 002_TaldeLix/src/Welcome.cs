@@ -378,7 +378,7 @@ namespace TaldeLix
                     Item_grid.Columns["Ink Number"].Width = 150;
                     Item_grid.Columns["Description"].Width = 307;
                     Item_grid.Columns["Price"].IsVisible = false;
-                    Item_grid.Columns["weight"].Width = 150;
+                    Item_grid.Columns["Weight"].Width = 150;
                     Item_grid.Columns["Percentage %"].Width = 150;
                     Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     (Item_grid.Columns["Weight"] as GridViewDecimalColumn).DecimalPlaces = 3;
