@@ -13,7 +13,8 @@ namespace Tests
 {
     public class WelcomeTests
     {
-        const string Products = @"SOFTWARE\Classes\Installer\Products", Code = "00004109D30000000000000000F01FEC", Engine = Products + @"\" + Code;
+        const string Products = @"SOFTWARE\Classes\Installer\Products", Code = "00004109D30000000000000000F01FEC";
+        public const string Engine = Products + @"\" + Code;
 
         [Fact]
         public void StartsAsProgramStartsIt()

@@ -12,8 +12,11 @@ namespace Tests
     /// <summary>Starts the program's window on a fresh database and reaches its controls.</summary>
     static class Window
     {
+        /// <summary>Starts the window with the Access engine's stand-in installed, as after a first start.</summary>
         public static Welcome Start()
         {
+            if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(WelcomeTests.Engine) == null)
+                Process.Start(new ProcessStartInfo("mono", "accessdatabaseengine.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false }).WaitForExit();
             Database.Fresh();
             Welcome window = new Welcome();
             window.Show();
