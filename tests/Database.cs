@@ -35,10 +35,13 @@ namespace Tests
             return path;
         }
 
-        /// <summary>A fresh database that dbpath names.</summary>
+        /// <summary>The database that dbpath names.</summary>
+        public static readonly string Current = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.mdb");
+
+        /// <summary>Makes the database that dbpath names afresh.</summary>
         public static string Fresh()
         {
-            string path = Create(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.mdb"));
+            string path = Create(Current);
             SetAppSetting("dbpath", ConnectionString(path));
             return path;
         }

@@ -107,7 +107,7 @@ namespace Tests
                 window.Get<RadDropDownList>("dpdw_inknum").Text = "CUSTOM 1";
                 window.Get<RadButton>("btn_save").PerformClick();
                 Assert.Equal(new[] { "Please Modify The Ink Number" }, boxes.Texts);
-                Assert.Equal(1L, Database.Scalar(Database.Fresh(), "SELECT COUNT(*) FROM CustomInkItem"));
+                Assert.Equal(1L, Database.Scalar(Database.Current, "SELECT COUNT(*) FROM CustomInkItem"));
             }
         }
     }

@@ -32,6 +32,7 @@ namespace TaldeLix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Welcome));
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition1 = new Telerik.WinControls.UI.TableViewDefinition();
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition2 = new Telerik.WinControls.UI.TableViewDefinition();
+            Telerik.WinControls.UI.GridViewCommandColumn gridViewCommandColumn1 = new Telerik.WinControls.UI.GridViewCommandColumn();
             this.qaShape1 = new Telerik.WinControls.Tests.QAShape();
             this.roundRectShape1 = new Telerik.WinControls.RoundRectShape(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
@@ -557,6 +558,7 @@ namespace TaldeLix
             this.btn_Update.Size = new System.Drawing.Size(162, 35);
             this.btn_Update.TabIndex = 3;
             this.btn_Update.ThemeName = "ControlDefault";
+            this.btn_Update.Text = "Update";
             this.btn_Update.Visible = false;
             this.btn_Update.Click += new System.EventHandler(this.btn_Update_Click_2);
             // 
@@ -610,6 +612,11 @@ namespace TaldeLix
             // 
             this.MstGrid.MasterTemplate.AllowAddNewRow = false;
             this.MstGrid.MasterTemplate.AllowDeleteRow = false;
+            gridViewCommandColumn1.DefaultText = "Select";
+            gridViewCommandColumn1.HeaderText = "Select";
+            gridViewCommandColumn1.Name = "Select";
+            this.MstGrid.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
+            gridViewCommandColumn1});
             this.MstGrid.MasterTemplate.DataSource = this.itemMasterBindingSource;
             this.MstGrid.MasterTemplate.ViewDefinition = tableViewDefinition2;
             this.MstGrid.Name = "MstGrid";

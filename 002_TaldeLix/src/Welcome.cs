@@ -654,6 +654,7 @@ namespace TaldeLix
             txt_item.Text = this.MstGrid.CurrentRow.Cells["Ink Number"].Value.ToString();
             txt_desc.Text = this.MstGrid.CurrentRow.Cells["Description"].Value.ToString();
             txt_price.Text = this.MstGrid.CurrentRow.Cells["Price"].Value.ToString();
+            txt_item.Visible = txt_desc.Visible = txt_price.Visible = label1.Visible = label2.Visible = label3.Visible = true;
             btn_Update.Visible = true;
             txt_price.Focus();
 
