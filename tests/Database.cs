@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Specialized;
 using System.Configuration;
-using System.Reflection;
 using System.IO;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -38,22 +36,22 @@ namespace Tests
         /// <summary>The database that dbpath names.</summary>
         public static readonly string Current = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.mdb");
 
+        /// <summary>
+        /// Points dbpath and logopath at this folder before the program first reads its settings
+        /// (Mono reads them once).
+        /// </summary>
+        static Database()
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings["dbpath"].Value = ConnectionString(Current);
+            config.AppSettings.Settings["logopath"].Value = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logo.png");
+            config.Save();
+        }
+
         /// <summary>Makes the database that dbpath names afresh.</summary>
         public static string Fresh()
         {
-            string path = Create(Current);
-            SetAppSetting("dbpath", ConnectionString(path));
-            return path;
-        }
-
-        /// <summary>Sets an appSetting of this process, as the program's config file would.</summary>
-        public static void SetAppSetting(string key, string value)
-        {
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings[key].Value = value;
-            config.Save();
-            ConfigurationManager.RefreshSection("appSettings");
-            Assert.Equal(value, ConfigurationManager.AppSettings[key]);
+            return Create(Current);
         }
 
         public static object Scalar(string path, string sql)
