@@ -1,4 +1,9 @@
+using System;
+using System.ComponentModel;
 using System.Data;
+using System.IO;
+using System.Text;
+using iTextSharp.text.pdf;
 using System.Linq;
 using System.Windows.Forms;
 using TaldeLix;
@@ -108,6 +113,28 @@ namespace Tests
                 window.Get<RadButton>("btn_save").PerformClick();
                 Assert.Equal(new[] { "Please Modify The Ink Number" }, boxes.Texts);
                 Assert.Equal(1L, Database.Scalar(Database.Current, "SELECT COUNT(*) FROM CustomInkItem"));
+            }
+        }
+
+        [Fact]
+        public void PriceBillPdfHoldsTheGridAndTheTotals()
+        {
+            using (Welcome window = Window.Start())
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                window.Get<RadButton>("btn_pdf").PerformClick();
+                Assert.Equal(new[] { "No Data Avialable" }, boxes.Texts);
+            }
+            using (Welcome window = Calculate(1, 1, 1))
+            {
+                // The bill is written to C:\temp, a plain file name in the working folder under Mono;
+                // then the Windows shell is asked to open it, which Mono cannot do.
+                Assert.Throws<Win32Exception>(() => window.Get<RadButton>("btn_pdf").PerformClick());
+                string bill = Directory.GetFiles(Environment.CurrentDirectory).Single(f => Path.GetFileName(f).StartsWith(@"C:\temp\PriceBill_"));
+                string text = Encoding.ASCII.GetString(new PdfReader(bill).GetPageContent(1));
+                File.Delete(bill);
+                foreach (string shown in new[] { "PMS 100", @"Gallon\(Lbs\)", "(W-100)", "(Titanium White)", "(6)", "(75)", "(Y-200)", "(Lemon Yellow)", "(2)", "(25)", "Total Weight : 8", "Total Cost : 23.0" })
+                    Assert.Contains(shown, text);
             }
         }
     }
