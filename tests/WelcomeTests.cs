@@ -48,7 +48,9 @@ namespace Tests
                 window.Get<Button>("btn_aboutus").PerformClick();
                 Assert.True(about.Visible);
                 window.Get<Button>("btn_contactus").PerformClick();
+                // Nothing that lies above the contact page in the window is shown.
                 Assert.True(contact.Visible);
+                Assert.False(window.Get<Panel>("Item_Master_Panel").Visible);
                 window.Get<Button>("btn_home").PerformClick();
                 Assert.False(about.Visible || contact.Visible);
                 window.Get<Button>("btn_exit").PerformClick();

@@ -193,7 +193,7 @@ namespace TaldeLix
 
         private void button4_Click_1(object sender, EventArgs e)
         {
-            Item_Master_Panel.Visible = true;
+            Item_Master_Panel.Visible = false;
             contac.Visible = true;
             Homepage.Visible = true;
             Aboutus.Visible = true;
