@@ -48,6 +48,14 @@ namespace Tests
             grid.EndEdit();
         }
 
+        /// <summary>Changes the first weight to 4 lbs and saves the grid under the name typed in the ink box.</summary>
+        static void SaveAs(Welcome window, string name)
+        {
+            EditWeight(window, 0, "4");
+            window.Get<RadDropDownList>("dpdw_inknum").Text = name;
+            window.Get<RadButton>("btn_save").PerformClick();
+        }
+
         [Fact]
         public void InkAndBucketSizeGiveWeightsSharesAndTotals()
         {
@@ -85,9 +93,7 @@ namespace Tests
             using (Welcome window = Calculate(1, 1, 1))
             using (MessageBoxes boxes = new MessageBoxes())
             {
-                EditWeight(window, 0, "4");
-                window.Get<RadDropDownList>("dpdw_inknum").Text = "MY BLEND";
-                window.Get<RadButton>("btn_save").PerformClick();
+                SaveAs(window, "MY BLEND");
                 Assert.Equal(new[] { "Custom Item Created Successfully" }, boxes.Texts);
                 Assert.Equal(new[] { new object[] { "W-100", 4.0, 66.67 }, new object[] { "Y-200", 2.0, 33.33 } }, Grid(window, "Ink Number", "Weight", "Percentage %"));
 
@@ -108,9 +114,7 @@ namespace Tests
             using (Welcome window = Calculate(1, 1, 1))
             using (MessageBoxes boxes = new MessageBoxes())
             {
-                EditWeight(window, 0, "4");
-                window.Get<RadDropDownList>("dpdw_inknum").Text = "CUSTOM 1";
-                window.Get<RadButton>("btn_save").PerformClick();
+                SaveAs(window, "CUSTOM 1");
                 Assert.Equal(new[] { "Please Modify The Ink Number" }, boxes.Texts);
                 Assert.Equal(1L, Database.Scalar(Database.Current, "SELECT COUNT(*) FROM CustomInkItem"));
             }

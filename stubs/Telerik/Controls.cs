@@ -13,15 +13,7 @@ using Telerik.WinControls.UI.Data;
 
 namespace Telerik.WinControls.UI.Data
 {
-    public class PositionChangedEventArgs : EventArgs
-    {
-        public PositionChangedEventArgs(int position)
-        {
-            Position = position;
-        }
-
-        public int Position { get; }
-    }
+    public class PositionChangedEventArgs : EventArgs { }
 
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
 }
@@ -59,14 +51,12 @@ namespace Telerik.WinControls.UI
     /// <summary>An item of a drop-down list: its ToString() is the text the list shows.</summary>
     public class RadListDataItem
     {
-        public RadListDataItem(string text, object value)
+        public RadListDataItem(string text)
         {
             Text = text;
-            Value = value;
         }
 
         public string Text { get; }
-        public object Value { get; }
 
         public override string ToString()
         {
@@ -125,7 +115,7 @@ namespace Telerik.WinControls.UI
 
         public new RadListDataItem SelectedItem
         {
-            get { return position < 0 ? null : new RadListDataItem(GetItemText(Items[position]), SelectedValue); }
+            get { return position < 0 ? null : new RadListDataItem(GetItemText(Items[position])); }
         }
 
         public IList<RadListDataItem> SelectedItems
@@ -147,7 +137,7 @@ namespace Telerik.WinControls.UI
         {
             position = index;
             base.SelectedIndex = index;
-            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(index));
+            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
         }
     }
 }
