@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -8,14 +7,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Makes databases from the program's BrideZa.sql and points dbpath at them.</summary>
+    /// <summary>Makes databases from the program's BrideZa.sql.</summary>
     static class Database
     {
-        public static string ConnectionString(string path)
-        {
-            return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + path + ";Jet OLEDB:Database Password= x;Persist Security Info=True";
-        }
-
         public static string Create(string path)
         {
             if (Path.GetDirectoryName(path) != "")
@@ -33,20 +27,8 @@ namespace Tests
             return path;
         }
 
-        /// <summary>The database that dbpath names.</summary>
+        /// <summary>The database that dbpath names (the build writes it into Tests.dll.config).</summary>
         public static readonly string Current = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.mdb");
-
-        /// <summary>
-        /// Points dbpath and logopath at this folder before the program first reads its settings
-        /// (Mono reads them once).
-        /// </summary>
-        static Database()
-        {
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings["dbpath"].Value = ConnectionString(Current);
-            config.AppSettings.Settings["logopath"].Value = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logo.png");
-            config.Save();
-        }
 
         /// <summary>Makes the database that dbpath names afresh.</summary>
         public static string Fresh()
