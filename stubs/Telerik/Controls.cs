@@ -72,6 +72,7 @@ namespace Telerik.WinControls.UI
     public class RadDropDownList : ComboBox, ISupportInitialize
     {
         int position = -1;
+        bool binding;
 
         /// <summary>The edit box underneath takes no transparent colour: such a setting is left out.</summary>
         public override Color BackColor
@@ -97,7 +98,9 @@ namespace Telerik.WinControls.UI
             get { return base.DataSource; }
             set
             {
+                binding = true;
                 base.DataSource = value;
+                binding = false;
                 Select(Items.Count > 0 ? 0 : -1);
             }
         }
@@ -127,10 +130,12 @@ namespace Telerik.WinControls.UI
         public void BeginInit() { }
         public void EndInit() { }
 
-        protected override void OnSelectionChangeCommitted(EventArgs e)
+        /// <summary>A choice made with the mouse or the keys moves the position.</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            base.OnSelectionChangeCommitted(e);
-            Select(base.SelectedIndex);
+            base.OnSelectedIndexChanged(e);
+            if (!binding && base.SelectedIndex != position)
+                Select(base.SelectedIndex);
         }
 
         void Select(int index)
