@@ -140,28 +140,31 @@ namespace Tests
         }
 
         [Fact]
-        public void GetChangeDbMergesTheWorkingDatabaseIntoTheBackup()
+        public void GetChangeDbMergesTheWorkingDatabaseIntoTheBackupAndCopiesItBack()
         {
             // Under Mono these fixed Windows paths are plain file names in the working folder.
             string other = Database.Create(@"C:\Users\Public\TaldeLix\BrideZa.mdb");
             string mine = Database.Create(@"E:\BrideZa.mdb");
             string backup = Database.Create(@"C:\Users\Public\TaldeLixback\BrideZa.mdb");
-            string copySource = Database.Create(@"C:\Users\Public\WMPlasticsback\BrideZa.mdb");
             try
             {
-                Database.Scalar(mine, "UPDATE Item_Master SET Price = 9.5 WHERE Item_Code = 'K-500'; INSERT INTO Item_Master (Item_Code, Item_Desc, Price) VALUES ('G-600', 'Green', 7)");
-                Database.Scalar(copySource, "UPDATE Item_Master SET Price = 1 WHERE Item_Code = 'W-100'");
+                Database.Scalar(mine, "UPDATE Item_Master SET Price = 9.5 WHERE Item_Code = 'K-500'; INSERT INTO Item_Master (Item_Code, Item_Desc, Price) VALUES ('G-600', 'Green', 7); "
+                    + "INSERT INTO Ink_Item (PantoneId, Ink_Number) VALUES (2, 'PMS 302'); INSERT INTO Ink_Assoc (Ink_item, Item_Desc, Item_Master_ID, Ink_id) VALUES ('K-500', 'Carbon Black', 5, 5)");
+                long inks = (long)Database.Scalar(backup, "SELECT COUNT(*) FROM Ink_Item");
+                long assocs = (long)Database.Scalar(backup, "SELECT COUNT(*) FROM Ink_Assoc");
 
                 DataTable other_rows = access.getchangedb();
 
                 Assert.Equal(5, other_rows.Rows.Count);
-                Assert.Equal(9.5, Database.Scalar(backup, "SELECT Price FROM Item_Master WHERE Item_Code = 'K-500'"));
-                Assert.Equal(7.0, Database.Scalar(backup, "SELECT Price FROM Item_Master WHERE Item_Code = 'G-600'"));
-                Assert.Equal(1.0, Database.Scalar(mine, "SELECT Price FROM Item_Master WHERE Item_Code = 'W-100'"));
+                Assert.Equal(9.5, Database.Scalar(mine, "SELECT Price FROM Item_Master WHERE Item_Code = 'K-500'"));
+                Assert.Equal(7.0, Database.Scalar(mine, "SELECT Price FROM Item_Master WHERE Item_Code = 'G-600'"));
+                Assert.Equal(inks + 1, Database.Scalar(backup, "SELECT COUNT(*) FROM Ink_Item"));
+                Assert.Equal(assocs + 1, Database.Scalar(backup, "SELECT COUNT(*) FROM Ink_Assoc"));
+                Assert.Equal("PMS 302", Database.Scalar(backup, "SELECT Ink_Number FROM Ink_Item WHERE Ink_id = (SELECT Ink_id FROM Ink_Assoc ORDER BY ID DESC LIMIT 1)"));
             }
             finally
             {
-                foreach (string file in new[] { other, mine, backup, copySource })
+                foreach (string file in new[] { other, mine, backup })
                     File.Delete(file);
             }
         }

@@ -652,8 +652,8 @@ namespace DravoLia.Core
          /// <summary>
          /// Reads Item_Master from otherdb, all three tables from the backup at source, and all
          /// three from the working file mydb. Writes go only to the backup. The working file is
-         /// then replaced by a copy of the file at copysrc. Returns the Item_Master rows read from
-         /// otherdb. All paths are fixed.
+         /// then replaced by a copy of the merged backup at source. Returns the Item_Master rows
+         /// read from otherdb. All paths are fixed.
          /// </summary>
          public DataTable getchangedb()
          {
@@ -792,11 +792,12 @@ namespace DravoLia.Core
                  }
 
                  //Ink_Item check
-                 int dtasw1count = newdbinkitem.Rows.Count;
+                 int dtasw1count = dtasw1.Rows.Count;
                  int inkitemnumberdta1iteratorcount = 0;
                  // Copies Ink_Item rows from the working file into the backup, with one connection
-                 // per row and errors swallowed. The insert text has two placeholders, and the
-                 // update text has three.
+                 // per row and errors swallowed. As for Item_Master, positions inside the backup's
+                 // row count update the row of the same Ink_id, and later ones are inserted. The
+                 // insert text has two placeholders, and the update text has three.
                  foreach (DataRow dr in newdbinkitem.Rows)
                  {
                      int inkid = Convert.ToInt32(dr["Ink_id"]);
@@ -813,7 +814,7 @@ namespace DravoLia.Core
                              condest.Open();
                              cmd.Connection = condest;
                              cmd.CommandType = CommandType.Text;
-                             if (inkitemnumberdta1iteratorcount >= dtasw1count)
+                             if (inkitemnumberdta1iteratorcount++ < dtasw1count)
                              {
                                  cmd.CommandText = updateInkItemNum;
                              }
@@ -864,7 +865,7 @@ namespace DravoLia.Core
                              condest.Open();
                              cmd.Connection = condest;
                              cmd.CommandType = CommandType.Text;
-                             if (inkassociteratorcount >= dtasw2counter)
+                             if (inkassociteratorcount++ < dtasw2counter)
                              {
                                  cmd.CommandText = updateInkAssoc;
                              }
@@ -902,9 +903,8 @@ namespace DravoLia.Core
                      {
                          System.IO.File.Delete(myothdestination);
                      }
-                 string copysrc="C:\\Users\\Public\\WMPlasticsback\\BrideZa.mdb";
                  string othdestination="E:\\BrideZa.mdb";
-                 System.IO.File.Copy(copysrc, othdestination, true);
+                 System.IO.File.Copy(source, othdestination, true);
                 
                  // The caller gets the Item_Master rows of otherdb, not the merged result.
                  return dtsource;
