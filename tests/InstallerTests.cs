@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Data;
+using DravoLia.Core;
 using Xunit;
 
 namespace Tests
@@ -56,18 +58,23 @@ namespace Tests
         }
 
         [Fact]
-        public void UpgradeMergesChangedPricesAndCustomInksOfTheBackup()
+        public void UpgradeMergesChangedPricesAndCustomInksWithTheirItemsOfTheBackup()
         {
             Directory.CreateDirectory(Work(@"C:\temp\TaldeLix"));
             Database.Create(Work(@"C:\temp\TaldeLix\BrideZa.mdb"));
             string backup = Database.Create(Work(@"C:\temp\TaldeLixback\BrideZa.mdb"));
-            Database.Scalar(backup, "UPDATE Item_Master SET Price = 5.5 WHERE Item_Code = 'Y-200'; INSERT INTO CustomInkItem (Custom_Ink_Number) VALUES ('MY BLEND')");
+            Database.Scalar(backup, "UPDATE Item_Master SET Price = 5.5 WHERE Item_Code = 'Y-200'; INSERT INTO CustomInkItem (Custom_Ink_Number) VALUES ('MY BLEND'); "
+                + "INSERT INTO CustomItem ([Custom_Ink _Id], Custom_item, Custom_Desc, Custom_price, [Gallon(Lbs)]) VALUES (last_insert_rowid(), 'R-300', 'Warm Red', 6, 5)");
 
             InstallUtil();
 
             Assert.Equal(5.5, Database.Scalar(folder + "BrideZa.mdb", "SELECT Price FROM Item_Master WHERE Item_Code = 'Y-200'"));
             Assert.Equal(2.5, Database.Scalar(folder + "BrideZa.mdb", "SELECT Price FROM Item_Master WHERE Item_Code = 'W-100'"));
-            Assert.Equal(1L, Database.Scalar(folder + "BrideZa.mdb", "SELECT COUNT(*) FROM CustomInkItem WHERE Custom_Ink_Number = 'MY BLEND'"));
+            // The program finds the ink's items by its id in the new database.
+            File.Copy(folder + "BrideZa.mdb", Database.Current, true);
+            string id = Database.Scalar(Database.Current, "SELECT Custom_Ink_ID FROM CustomInkItem WHERE Custom_Ink_Number = 'MY BLEND'").ToString();
+            DataRow item = new ProductAccess().CustomInkid(id, "Gallon(Lbs)").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "R-300", 5.0 }, new[] { item["Ink Number"], item["Weight"] });
         }
 
         [Fact]

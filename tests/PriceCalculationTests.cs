@@ -100,8 +100,8 @@ namespace Tests
                 // The custom pallet lists it; a quart is a quarter of the gallon.
                 RadDropDownList inks = window.Get<RadDropDownList>("dpdw_inknum");
                 window.Get<RadDropDownList>("dpdw_pallet").SelectedIndex = 3;
-                Assert.Equal(new[] { "--- Select Ink Num ---", "CUSTOM 1", "MY BLEND" }, inks.Items.Cast<object>().Select(inks.GetItemText));
-                inks.SelectedIndex = 2;
+                Assert.Equal(new[] { "--- Select Ink Num ---", "MY BLEND" }, inks.Items.Cast<object>().Select(inks.GetItemText));
+                inks.SelectedIndex = 1;
                 window.Get<RadDropDownList>("dpdw_containersize").SelectedIndex = 2;
                 Assert.Equal(new[] { new object[] { 1.0, 66.67m }, new object[] { 0.5, 33.33m } }, Grid(window, "Weight", "Percentage %"));
                 Assert.Equal("1.5 4.5", Totals(window));
@@ -114,6 +114,7 @@ namespace Tests
             using (Welcome window = Calculate(1, 1, 1))
             using (MessageBoxes boxes = new MessageBoxes())
             {
+                Database.Scalar(Database.Current, "INSERT INTO CustomInkItem (Custom_Ink_Number) VALUES ('CUSTOM 1')");
                 SaveAs(window, "CUSTOM 1");
                 Assert.Equal(new[] { "Please Modify The Ink Number" }, boxes.Texts);
                 Assert.Equal(1L, Database.Scalar(Database.Current, "SELECT COUNT(*) FROM CustomInkItem"));

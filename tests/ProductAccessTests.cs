@@ -42,6 +42,7 @@ namespace Tests
             Assert.Equal("Custom", pantones.Rows[2]["Pantone_Name"]);
             Assert.Equal(new[] { "PMS 300", "PMS 301" }, access.GetInkNumId("2").Rows.Cast<DataRow>().Select(r => r["Ink_Number"]));
             // The custom pallet lists the custom inks, not the inks of a pantone 3.
+            access.Insert_Custom_Ink_Number("CUSTOM 1");
             DataTable custom = access.GetInkNumId("3");
             Assert.Equal("CUSTOM 1", custom.Rows.Cast<DataRow>().Single()["Custom_Ink_Number"]);
             Assert.Equal(1L, custom.Rows[0]["Custom_Ink_ID"]);
@@ -65,6 +66,9 @@ namespace Tests
             // The placeholder size reads no ink.
             Assert.Empty(access.GetInkItemToGrid("1", "----  Select Size  ----").Rows);
 
+            access.Insert_Custom_Ink_Number("CUSTOM 1");
+            access.gallon("1", "W-100", "Titanium White", 3, 2.5, "Gallon(Lbs)");
+            access.gallon("1", "R-300", "Warm Red", 5, 6, "Gallon(Lbs)");
             DataTable custom = access.CustomInkid("1", "Gallon(Lbs)");
             Assert.Equal(new object[] { 3.0, 5.0 }, custom.Rows.Cast<DataRow>().Select(r => r["Weight"]));
             DataTable calc = access.Get_Customcalctogrid("1", "Pint(Grams)");
@@ -92,10 +96,10 @@ namespace Tests
         [Fact]
         public void CustomInkNumbers()
         {
-            Assert.Single(access.CheckInkNumber("CUSTOM 1").Rows);
             Assert.Empty(access.CheckInkNumber("MY INK").Rows);
             Assert.Equal("1", access.Insert_Custom_Ink_Number("MY INK"));
-            Assert.Equal(2L, access.splgetcustominkId("MY INK").Rows[0]["Custom_Ink_ID"]);
+            Assert.Single(access.CheckInkNumber("MY INK").Rows);
+            Assert.Equal(1L, access.splgetcustominkId("MY INK").Rows[0]["Custom_Ink_ID"]);
         }
 
         static readonly string[] Sizes = { "Gallon(Lbs)", "Quart(Lbs)", "Pint(Grams)", "Gallon(Grams)", "Quart(Grams)", "5 Gallon(Lbs)", "5Gall(KG)" };

@@ -29,7 +29,3 @@ INSERT INTO Ink_Assoc (Ink_item, [Gallon(Lbs)], [Quart(Lbs)], [Pint(Grams)], [Ga
   ('B-400', 6, 1.5, 340.194, 2721.552, 680.388, 30, 13.608, 'Process Blue', 4, 4),
   ('K-500', 1.5, 0.375, 85.049, 680.388, 170.097, 7.5, 3.402, 'Carbon Black', 5, 4),
   ('W-100', 0.5, 0.125, 28.35, 226.796, 56.699, 2.5, 1.134, 'Titanium White', 1, 4);
-INSERT INTO CustomInkItem VALUES (1, 'CUSTOM 1');
-INSERT INTO CustomItem ([Custom_Ink _Id], Custom_item, Custom_Desc, Custom_price, [Gallon(Lbs)], [Quart(Lbs)], [Pint(Grams)], [Gallon(Grams)], [Quart(Grams)], [5 Gallon(Lbs)], [5Gall(KG)]) VALUES
-  (1, 'W-100', 'Titanium White', 2.5, 3, 0.75, 170.097, 1360.776, 340.194, 15, 6.804),
-  (1, 'R-300', 'Warm Red', 6, 5, 1.25, 283.495, 2267.96, 566.99, 25, 11.34);
