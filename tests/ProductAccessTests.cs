@@ -157,6 +157,12 @@ namespace Tests
                 long inks = (long)Database.Scalar(backup, "SELECT COUNT(*) FROM Ink_Item");
                 long assocs = (long)Database.Scalar(backup, "SELECT COUNT(*) FROM Ink_Assoc");
 
+                // A write that the backup refuses stops the merge before the working file is replaced.
+                Database.Scalar(backup, "CREATE TRIGGER refuse BEFORE UPDATE ON Item_Master BEGIN SELECT RAISE(FAIL, 'refused'); END");
+                Assert.Throws<Mono.Data.Sqlite.SqliteException>(() => access.getchangedb());
+                Assert.Equal(9.5, Database.Scalar(mine, "SELECT Price FROM Item_Master WHERE Item_Code = 'K-500'"));
+                Database.Scalar(backup, "DROP TRIGGER refuse");
+
                 DataTable other_rows = access.getchangedb();
 
                 Assert.Equal(5, other_rows.Rows.Count);

@@ -748,8 +748,9 @@ namespace DravoLia.Core
                              using (OleDbConnection condest = new OleDbConnection(con))
                              {
                                  OleDbCommand cmd = new OleDbCommand();
-                                 // Each write opens its own connection and swallows its own error,
-                                 // so a failing row is skipped and the loop goes on.
+                                 // Each write opens its own connection. A failing write stops the
+                                 // merge before the working file is replaced, and its error reaches
+                                 // the caller.
                                  try
                                  {
                                      condest.Open();
@@ -762,6 +763,7 @@ namespace DravoLia.Core
                                  }
                                  catch (Exception ex)
                                  {
+                                     throw;
                                  }
                              }
                          }
@@ -785,6 +787,7 @@ namespace DravoLia.Core
                              }
                              catch (Exception ex)
                              {
+                                 throw;
                              }
                          }
                      }
@@ -795,7 +798,7 @@ namespace DravoLia.Core
                  int dtasw1count = dtasw1.Rows.Count;
                  int inkitemnumberdta1iteratorcount = 0;
                  // Copies Ink_Item rows from the working file into the backup, with one connection
-                 // per row and errors swallowed. As for Item_Master, positions inside the backup's
+                 // per row; an error stops the merge. As for Item_Master, positions inside the backup's
                  // row count update the row of the same Ink_id, and later ones are inserted. The
                  // insert text has two placeholders, and the update text has three.
                  foreach (DataRow dr in newdbinkitem.Rows)
@@ -830,6 +833,7 @@ namespace DravoLia.Core
                          }
                          catch (Exception ex)
                          {
+                             throw;
                          }
                      }
                      
@@ -892,6 +896,7 @@ namespace DravoLia.Core
                          }
                          catch (Exception ex)
                          {
+                             throw;
                          }
                      }
                     }
