@@ -63,13 +63,17 @@ namespace Tests
             Directory.CreateDirectory(Work(@"C:\temp\TaldeLix"));
             Database.Create(Work(@"C:\temp\TaldeLix\BrideZa.mdb"));
             string backup = Database.Create(Work(@"C:\temp\TaldeLixback\BrideZa.mdb"));
-            Database.Scalar(backup, "UPDATE Item_Master SET Price = 5.5 WHERE Item_Code = 'Y-200'; INSERT INTO CustomInkItem (Custom_Ink_Number) VALUES ('MY BLEND'); "
-                + "INSERT INTO CustomItem ([Custom_Ink _Id], Custom_item, Custom_Desc, Custom_price, [Gallon(Lbs)]) VALUES (last_insert_rowid(), 'R-300', 'Warm Red', 6, 5)");
+            // The backup lists an item added after install first, and the item's quart weight is empty;
+            // the new version prices W-100 anew.
+            Database.Scalar(folder + "BrideZa.mdb", "UPDATE Item_Master SET Price = 2.75 WHERE Item_Code = 'W-100'");
+            Database.Scalar(backup, "UPDATE Item_Master SET Price = 5.5 WHERE Item_Code = 'Y-200'; INSERT INTO Item_Master VALUES (0, 'G-600', 'Green', 7); "
+                + "INSERT INTO CustomInkItem (Custom_Ink_Number) VALUES ('MY BLEND'); "
+                + "INSERT INTO CustomItem ([Custom_Ink _Id], Custom_item, Custom_Desc, Custom_price, [Gallon(Lbs)], [Quart(Lbs)]) VALUES (last_insert_rowid(), 'R-300', 'Warm Red', 6, 5, NULL)");
 
             InstallUtil();
 
             Assert.Equal(5.5, Database.Scalar(folder + "BrideZa.mdb", "SELECT Price FROM Item_Master WHERE Item_Code = 'Y-200'"));
-            Assert.Equal(2.5, Database.Scalar(folder + "BrideZa.mdb", "SELECT Price FROM Item_Master WHERE Item_Code = 'W-100'"));
+            Assert.Equal(2.75, Database.Scalar(folder + "BrideZa.mdb", "SELECT Price FROM Item_Master WHERE Item_Code = 'W-100'"));
             // The program finds the ink's items by its id in the new database.
             File.Copy(folder + "BrideZa.mdb", Database.Current, true);
             string id = Database.Scalar(Database.Current, "SELECT Custom_Ink_ID FROM CustomInkItem WHERE Custom_Ink_Number = 'MY BLEND'").ToString();

@@ -169,7 +169,7 @@ namespace TaldeLix
                         using (OleDbConnection cnn2 = new OleDbConnection(dcs))
                         {
                             OleDbCommand cmd1 = new OleDbCommand();
-                            // A row whose insert throws is skipped and the loop continues.
+                            // A row whose insert throws stops the install, which reports the error.
                             try
                             {
                                 cnn2.Open();
@@ -181,25 +181,26 @@ namespace TaldeLix
                             }
                             catch (Exception ex)
                             {
+                                throw;
                             }
                         }
                     }
 
                     foreach (DataRow dr in CustomItemDt.Rows)
                     {
-                        // The column name contains a space and must match the table exactly;
-                        // Convert throws on DBNull here, outside the try.
-                        int custominkid = Convert.ToInt32(dr["Custom_Ink _Id"]);
+                        // The column name contains a space and must match the table exactly.
+                        // The numbers are carried as they stand, so an empty one stays empty.
+                        object custominkid = dr["Custom_Ink _Id"];
                         string custominkitem = dr["Custom_item"].ToString();
                         string custominkdest = dr["Custom_Desc"].ToString();
-                        double custominkprice = Convert.ToDouble(dr["Custom_price"]);
-                        double custominkglbs = Convert.ToDouble(dr["Gallon(Lbs)"]);
-                        double custominkqlbs = Convert.ToDouble(dr["Quart(Lbs)"]);
-                        double custominkpgm = Convert.ToDouble(dr["Pint(Grams)"]);
-                        double custominkggm = Convert.ToDouble(dr["Gallon(Grams)"]);
-                        double custominkqgm = Convert.ToDouble(dr["Quart(Grams)"]);
-                        double custominkfglbs = Convert.ToDouble(dr["5 Gallon(Lbs)"]);
-                        double custominkfgkg = Convert.ToDouble(dr["5Gall(KG)"]);
+                        object custominkprice = dr["Custom_price"];
+                        object custominkglbs = dr["Gallon(Lbs)"];
+                        object custominkqlbs = dr["Quart(Lbs)"];
+                        object custominkpgm = dr["Pint(Grams)"];
+                        object custominkggm = dr["Gallon(Grams)"];
+                        object custominkqgm = dr["Quart(Grams)"];
+                        object custominkfglbs = dr["5 Gallon(Lbs)"];
+                        object custominkfgkg = dr["5Gall(KG)"];
 
                         using (OleDbConnection cnn2 = new OleDbConnection(dcs))
                         {
@@ -225,22 +226,22 @@ namespace TaldeLix
                             }
                             catch (Exception ex)
                             {
+                                throw;
                             }
                         }
                     }
                      
 
-                    // Rows are paired by position, not by Item_Code, so both tables must list
-                    // items in the same order. The snapshot needs at least as many rows as the
-                    // backup.
-                    int i = 0;
+                    // Each backup row is set against the snapshot row of the same Item_Code. An
+                    // item added after install has no snapshot row and is left as it is.
                     foreach (DataRow dr in backupdt.Rows)
                     {
-                        string masid = masterdt.Rows[i]["Item_Code"].ToString();
-                        double mprice = Convert.ToDouble(masterdt.Rows[i]["Price"]);
                         string backid = dr["Item_Code"].ToString();
+                        DataRow masterrow = masterdt.Rows.Cast<DataRow>().FirstOrDefault(r => r["Item_Code"].ToString() == backid);
+                        if (masterrow == null)
+                            continue;
+                        double mprice = Convert.ToDouble(masterrow["Price"]);
                         double bprice = Convert.ToDouble(dr["Price"]);
-                        i++;
 
                         // A price differing from the snapshot was changed after install. Example:
                         // snapshot 4.50, backup 5.25 sets that Item_Code to 5.25 in the new
@@ -262,6 +263,7 @@ namespace TaldeLix
                                 }
                                 catch (Exception ex)
                                 {
+                                    throw;
                                 }
                             }
                         }
