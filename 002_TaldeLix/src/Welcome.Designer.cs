@@ -685,6 +685,10 @@ namespace TaldeLix
             this.label1.Text = "Ink Number";
             this.label1.Visible = false;
             // 
+            // brideZaDataSetBindingSource
+            // 
+            this.brideZaDataSetBindingSource.DataSource = new System.Data.DataSet("BrideZaDataSet") { Tables = { "Item Master" } };
+            // 
             // itemMasterBindingSource
             // 
             this.itemMasterBindingSource.DataMember = "Item Master";
