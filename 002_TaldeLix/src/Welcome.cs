@@ -155,7 +155,7 @@ namespace TaldeLix
             dpdw_containersize.DisplayMember = "Size";
             dpdw_containersize.ValueMember = "Size";
             string txtChild = dpdw_inknum.SelectedValue.ToString();
-            string containersize = dpdw_containersize.SelectedText.ToString();
+            string containersize = dpdw_containersize.SelectedItem.ToString();
             DataTable dtable1 = objProductAccess.GetInkItemToGrid(txtChild, containersize);
             double sum = 0;
             foreach (DataRow dRow in dtable1.Rows)
@@ -782,7 +782,6 @@ namespace TaldeLix
                 total = cwt / sum;
                 total = System.Math.Round(total, 2, MidpointRounding.AwayFromZero);
                 this.Item_grid.Rows[i].Cells["Percentage %"].Value = total;
-                sumPr = System.Math.Round(sumPr, 2, MidpointRounding.AwayFromZero);
             }
             sumPr = System.Math.Round(sumPr, 2, MidpointRounding.AwayFromZero);
             txt_cost.Text = sumPr.ToString();
@@ -881,65 +880,76 @@ namespace TaldeLix
                 string filePath;
 
                 filePath = @"C:\temp\PriceBill_" + DateTime.Now.Ticks.ToString() + ".pdf".ToString();
+                // The folder may be missing on a new machine, and the file cannot be made without it.
+                Directory.CreateDirectory(@"C:\temp");
                 iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 10, 10, 10, 10);
-                iTextSharp.text.pdf.PdfWriter wri = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new System.IO.FileStream(filePath, System.IO.FileMode.Create));
-                doc.Open();
-                iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(System.Configuration.ConfigurationManager.AppSettings["logopath"].ToString());
-                gif.ScalePercent(49f);
-                gif.SetAbsolutePosition(50, 725);
-                // set alignment ----> 0 - left, 1 - center, 2 - right
-                gif.Alignment = 2;
-                doc.Add(gif);
-
-                iTextSharp.text.pdf.BaseFont bf = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1252, false);
-                iTextSharp.text.Font fontComputerier12 = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.ITALIC);
-                iTextSharp.text.Font fontComputerier = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.BOLD);
-                iTextSharp.text.Font fontComputerier1 = iTextSharp.text.FontFactory.GetFont("Verdana", 7.5f, iTextSharp.text.Font.NORMAL);
-                iTextSharp.text.Font fontComputer15italic = iTextSharp.text.FontFactory.GetFont("Century", 17, iTextSharp.text.Font.BOLD);
-                fontComputer15italic.SetStyle("Bold");
-                iTextSharp.text.Paragraph para8 = new iTextSharp.text.Paragraph("\n\n\n________________________________________________________________________________________");
-                doc.Add(para8);
-
-                iTextSharp.text.Paragraph para = new iTextSharp.text.Paragraph("\n\n\n");
-                iTextSharp.text.Paragraph name = new iTextSharp.text.Paragraph("\n                    Pallet :  " + dpdw_pallet.Text + "                                Ink Number :  " + dpdw_inknum.Text + "                                Size :  " + dpdw_containersize.Text, fontComputerier);
-                doc.Add(para);
-                doc.Add(name);
-
-                
-                iTextSharp.text.Paragraph para88 = new iTextSharp.text.Paragraph("\n\n\n");
-                doc.Add(para88);
-                iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(4);
-                table.SpacingAfter = 30f;
-                
-                iTextSharp.text.pdf.PdfPCell celln = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("      Ink Number                     Description                                Weight                          Percentage %  ",
-                          fontComputerier));
-                celln.Colspan = 4;
-                celln.FixedHeight = 20f;
-                table.AddCell(celln);
-                for (int i = 0; i < (Item_grid.RowCount); i++)
+                FileStream stream = new FileStream(filePath, FileMode.Create);
+                try
                 {
-                    table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Ink Number"].Value.ToString(), fontComputerier1));
-                    table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Description"].Value.ToString(), fontComputerier1));
-                    table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Weight"].Value.ToString(), fontComputerier1));
-                    table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Percentage %"].Value.ToString(), fontComputerier1));
-                }
+                    iTextSharp.text.pdf.PdfWriter wri = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, stream);
+                    doc.Open();
+                    iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(System.Configuration.ConfigurationManager.AppSettings["logopath"].ToString());
+                    gif.ScalePercent(49f);
+                    gif.SetAbsolutePosition(50, 725);
+                    // set alignment ----> 0 - left, 1 - center, 2 - right
+                    gif.Alignment = 2;
+                    doc.Add(gif);
+
+                    iTextSharp.text.pdf.BaseFont bf = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1252, false);
+                    iTextSharp.text.Font fontComputerier12 = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.ITALIC);
+                    iTextSharp.text.Font fontComputerier = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.BOLD);
+                    iTextSharp.text.Font fontComputerier1 = iTextSharp.text.FontFactory.GetFont("Verdana", 7.5f, iTextSharp.text.Font.NORMAL);
+                    iTextSharp.text.Font fontComputer15italic = iTextSharp.text.FontFactory.GetFont("Century", 17, iTextSharp.text.Font.BOLD);
+                    fontComputer15italic.SetStyle("Bold");
+                    iTextSharp.text.Paragraph para8 = new iTextSharp.text.Paragraph("\n\n\n________________________________________________________________________________________");
+                    doc.Add(para8);
+
+                    iTextSharp.text.Paragraph para = new iTextSharp.text.Paragraph("\n\n\n");
+                    iTextSharp.text.Paragraph name = new iTextSharp.text.Paragraph("\n                    Pallet :  " + dpdw_pallet.Text + "                                Ink Number :  " + dpdw_inknum.Text + "                                Size :  " + dpdw_containersize.Text, fontComputerier);
+                    doc.Add(para);
+                    doc.Add(name);
+
                 
-                doc.Add(table);
-                iTextSharp.text.pdf.PdfPTable table2 = new iTextSharp.text.pdf.PdfPTable(4);
-                iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("                                                                                  Total Weight : " + txt_wpg.Text +
-                    "            Total Cost : " + txt_cost.Text + "  ", fontComputerier));
-                cell.Colspan = 4;
-                cell.FixedHeight = 18f;
-                table2.AddCell(cell);
-                doc.Add(table2);
+                    iTextSharp.text.Paragraph para88 = new iTextSharp.text.Paragraph("\n\n\n");
+                    doc.Add(para88);
+                    iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(4);
+                    table.SpacingAfter = 30f;
+                
+                    iTextSharp.text.pdf.PdfPCell celln = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("      Ink Number                     Description                                Weight                          Percentage %  ",
+                              fontComputerier));
+                    celln.Colspan = 4;
+                    celln.FixedHeight = 20f;
+                    table.AddCell(celln);
+                    for (int i = 0; i < (Item_grid.RowCount); i++)
+                    {
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Ink Number"].Value.ToString(), fontComputerier1));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Description"].Value.ToString(), fontComputerier1));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Weight"].Value.ToString(), fontComputerier1));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Percentage %"].Value.ToString(), fontComputerier1));
+                    }
+                
+                    doc.Add(table);
+                    iTextSharp.text.pdf.PdfPTable table2 = new iTextSharp.text.pdf.PdfPTable(4);
+                    iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("                                                                                  Total Weight : " + txt_wpg.Text +
+                        "            Total Cost : " + txt_cost.Text + "  ", fontComputerier));
+                    cell.Colspan = 4;
+                    cell.FixedHeight = 18f;
+                    table2.AddCell(cell);
+                    doc.Add(table2);
 
-                iTextSharp.text.Paragraph para7 = new iTextSharp.text.Paragraph("\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n________________________________________________________________________________________");
-                iTextSharp.text.Paragraph para1 = new iTextSharp.text.Paragraph("Ink Manage Company\nService Driven, Quality Focused & Economically Priced\nWWW.inksupplier.example");
-                para1.Alignment = 1;
-                doc.Add(para7);
-                doc.Add(para1);
+                    iTextSharp.text.Paragraph para7 = new iTextSharp.text.Paragraph("\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n________________________________________________________________________________________");
+                    iTextSharp.text.Paragraph para1 = new iTextSharp.text.Paragraph("Ink Manage Company\nService Driven, Quality Focused & Economically Priced\nWWW.inksupplier.example");
+                    para1.Alignment = 1;
+                    doc.Add(para7);
+                    doc.Add(para1);
 
-                doc.Close();
+                    doc.Close();
+                }
+                finally
+                {
+                    // Releases the file when the bill fails half way; after Close it is already shut.
+                    stream.Dispose();
+                }
                 System.Diagnostics.Process.Start(filePath.ToString());
             }
         }
