@@ -349,7 +349,6 @@ namespace TaldeLix
                         {
                             total = wt / singleKG * price;
                             subtotal = total + subtotal;
-                            subtotal = System.Math.Round(subtotal, 5, MidpointRounding.AwayFromZero);
                         }
                     } 
                     sum = System.Math.Round(sum, 5, MidpointRounding.AwayFromZero);
@@ -420,7 +419,6 @@ namespace TaldeLix
                         {
                             total = wt / singleKG * price;
                             subtotal = total + subtotal;
-                            subtotal = System.Math.Round(subtotal, 2, MidpointRounding.AwayFromZero);
                         }
                     }
                     sum = System.Math.Round(sum, 5, MidpointRounding.AwayFromZero);
@@ -502,7 +500,6 @@ namespace TaldeLix
                             {
                                 total = wt / singleKG * price;
                                 subtotal = total + subtotal;
-                                subtotal = System.Math.Round(subtotal, 2, MidpointRounding.AwayFromZero);
                             }
                         }
                         sum = System.Math.Round(sum, 5, MidpointRounding.AwayFromZero);
@@ -574,7 +571,6 @@ namespace TaldeLix
                             {
                                 total = wt / singleKG * price;
                                 subtotal = total + subtotal;
-                                subtotal = System.Math.Round(subtotal, 2, MidpointRounding.AwayFromZero);
                             }
                         }
                         sum = System.Math.Round(sum, 5, MidpointRounding.AwayFromZero);
@@ -776,7 +772,6 @@ namespace TaldeLix
                     weightRate = wt / singleKG * price;
                     sumPr = weightRate + sumPr;
 
-                    sumPr = System.Math.Round(sumPr, 2, MidpointRounding.AwayFromZero);
                 }
                 double cwt = wt * 100;
                 total = cwt / sum;
