@@ -771,7 +771,6 @@ namespace TaldeLix
                 {
                     weightRate = wt / singleKG * price;
                     sumPr = weightRate + sumPr;
-
                 }
                 double cwt = wt * 100;
                 total = cwt / sum;
