@@ -76,7 +76,6 @@ namespace DravoLia.Core
         public DataTable GetColor()
         {
             DataTable dtColor = new DataTable();
-            DataSet ds = new DataSet();
             using (OleDbDataAdapter da = new OleDbDataAdapter())
             {
                 da.SelectCommand = new OleDbCommand();
@@ -570,21 +569,20 @@ namespace DravoLia.Core
                 cmd.Connection = con;
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = Scripts.sqlinsetweight;
-                // Bound by position against Scripts.sqlinsetweight, and the trailing spaces in
-                // some names have no effect. The order is id, code, description, price, gallon
-                // lbs, quart lbs, gallon grams, quart grams, pint grams, five-gallon lbs,
-                // five-gallon kg.
+                // Bound by position against Scripts.sqlinsetweight. The order is id, code,
+                // description, price, gallon lbs, quart lbs, gallon grams, quart grams, pint grams,
+                // five-gallon lbs, five-gallon kg.
                 cmd.Parameters.AddWithValue("@custominkid", Ink_num);
                 cmd.Parameters.AddWithValue("@custominknumber", Item_code);
                 cmd.Parameters.AddWithValue("@customdescription", Item_desc);
                 cmd.Parameters.AddWithValue("@price", price);
                 cmd.Parameters.AddWithValue("@gallonlbs", dblcustomGallon);
                 cmd.Parameters.AddWithValue("@quartsLbs", dblcustomQuart);
-                cmd.Parameters.AddWithValue("@gallonGrams ", dblcustomGallonGram);
+                cmd.Parameters.AddWithValue("@gallonGrams", dblcustomGallonGram);
                 cmd.Parameters.AddWithValue("@quartsGrams", dblcustomQuartGram);
                 cmd.Parameters.AddWithValue("@pintGrams", dblcustomPint);
-                cmd.Parameters.AddWithValue("@fivegallonLbs ", dblcustom5GallonLbs);
-                cmd.Parameters.AddWithValue("@fivegallonkg ", dblcustom5GallonKg);
+                cmd.Parameters.AddWithValue("@fivegallonLbs", dblcustom5GallonLbs);
+                cmd.Parameters.AddWithValue("@fivegallonkg", dblcustom5GallonKg);
                 strSqlQuery = cmd.ExecuteNonQuery().ToString();
                 return strSqlQuery;
             }
@@ -607,12 +605,12 @@ namespace DravoLia.Core
              string strSqlQuery = "";
              // For a pint of 453.592 g this gives gallon 8, quarts 2 and gallon grams
              // 3628.736.
-             double dblannulargallon = weight * 8 / 453.592;
-             double dblannularquarts = weight * 2 / 453.592;
-             double dblannulargallongrams = weight * 8;
-             double dblannularquartgrams = weight * 2;
-             double dblannular5gallonLbs = weight * 40 / 453.592;
-             double dblannular5gallonkg = weight * 40 / 1000;
+             double dblcustomGallon = weight * 8 / 453.592;
+             double dblcustomQuart = weight * 2 / 453.592;
+             double dblcustomGallonGram = weight * 8;
+             double dblcustomQuartGram = weight * 2;
+             double dblcustom5GallonLbs = weight * 40 / 453.592;
+             double dblcustom5GallonKg = weight * 40 / 1000;
              using (OleDbConnection con = new OleDbConnection(ConnectionString))
              {
                  OleDbCommand cmd = new OleDbCommand();
@@ -628,13 +626,13 @@ namespace DravoLia.Core
                      cmd.Parameters.AddWithValue("@custominknumber", Item_code);
                      cmd.Parameters.AddWithValue("@customdescription", Item_desc);
                      cmd.Parameters.AddWithValue("@price", price);
-                     cmd.Parameters.AddWithValue("@gallonlbs", dblannulargallon);
-                     cmd.Parameters.AddWithValue("@quartsLbs", dblannularquarts);
-                     cmd.Parameters.AddWithValue("@gallonGrams ", dblannulargallongrams);
-                     cmd.Parameters.AddWithValue("@quartsGrams", dblannularquartgrams);
+                     cmd.Parameters.AddWithValue("@gallonlbs", dblcustomGallon);
+                     cmd.Parameters.AddWithValue("@quartsLbs", dblcustomQuart);
+                     cmd.Parameters.AddWithValue("@gallonGrams", dblcustomGallonGram);
+                     cmd.Parameters.AddWithValue("@quartsGrams", dblcustomQuartGram);
                      cmd.Parameters.AddWithValue("@pintGrams", weight);
-                     cmd.Parameters.AddWithValue("@fivegallonLbs ", dblannular5gallonLbs);
-                     cmd.Parameters.AddWithValue("@fivegallonkg ", dblannular5gallonkg);
+                     cmd.Parameters.AddWithValue("@fivegallonLbs", dblcustom5GallonLbs);
+                     cmd.Parameters.AddWithValue("@fivegallonkg", dblcustom5GallonKg);
                      strSqlQuery = cmd.ExecuteNonQuery().ToString();
                  }
                  catch (Exception)
@@ -670,20 +668,18 @@ namespace DravoLia.Core
 
 
              string insertitemMaster = @"INSERT INTO Item_Master (Item_Code, Item_Desc , Price )  VALUES (@inknumber,@desc,@price)";
-             string upadatePrice = @"Update Item_Master  set  Price = @price  Where [Item_Code]= @code";
+             string updatePrice = @"Update Item_Master  set  Price = @price  Where [Item_Code]= @code";
              string updateInkItemNum = @"Update Ink_Item  set [PantoneId] = @pantoneid , [Ink_Number]= @inknumber Where [Ink_id]= @inkid";
              string insertInkItemNum = @"INSERT INTO Ink_Item (PantoneId, Ink_Number )  VALUES (@pantoneid,@inknumber)";
              string insertInkAssoc = @"INSERT INTO Ink_Assoc ([Ink_item], [Gallon(Lbs)],  [Quart(Lbs)], [Pint(Grams)], [Gallon(Grams)] ,[Quart(Grams)], [5 Gallon(Lbs)] ,[5Gall(KG)] ,[Item_Desc], [Item_Master_ID],[Ink_id])    VALUES   ( @inkitem,    @gallonlbs,   @quartlbs,   @pintgrams ,   @gollongms,  @quargrams, @fgallonlbs, @fivegallonkg ,@itemdesc ,@itemMaster, @inkid)";
              string updateInkAssoc = @"Update Ink_Assoc set [Ink_item]= @inkitem, [Gallon(Lbs)]= @gallonlbs,  [Quart(Lbs)]=@quartlbs, [Pint(Grams)]= @pintgrams,[Gallon(Grams)]=@gollongms , [Quart(Grams)]=@quargrams, [5 Gallon(Lbs)]=@fgallonlbs, [5Gall(KG)]=@fivegallonkg ,[Item_Desc]=@itemdesc,[Item_Master_ID]= @itemMaster, [Ink_id]= @inkid  Where [ID] =@id";
-             string insertinkitemNum = @"INSERT INTO Ink_Item ([PantoneId], [Ink_Number]) VALUES   ( @pantoneid,@inknumber)";
-             string updateinkitemnum = @"Update Ink_Item set [PantoneId]= @pantoneid, [Ink_Number]= @inknumber Where [Ink_id]=@inkid";
             
              string strTable="";
              DataTable dtsource = new DataTable();
              DataTable dtdest = new DataTable();
-             DataTable dtasw = new DataTable();
-             DataTable dtasw1 = new DataTable();
-             DataTable newdbpricecom = new DataTable();
+             DataTable dtdestinkassoc = new DataTable();
+             DataTable dtdestinkitem = new DataTable();
+             DataTable newdbitemmaster = new DataTable();
              DataTable newdbinkitem = new DataTable();
              DataTable newdbinkassoc = new DataTable();
              // One adapter is reused. Each new SelectCommand points it at a different file, and
@@ -702,15 +698,15 @@ namespace DravoLia.Core
                  da.SelectCommand.CommandText = itemquery;
                  da.Fill(dtdest);
                  da.SelectCommand.CommandText = inkitem;
-                 da.Fill(dtasw1);
+                 da.Fill(dtdestinkitem);
                  da.SelectCommand.CommandText = inkassoc;
-                 da.Fill(dtasw);
+                 da.Fill(dtdestinkassoc);
                  
                  da.SelectCommand = new OleDbCommand();
                  da.SelectCommand.Connection = new OleDbConnection(newdb);
                  da.SelectCommand.CommandType = CommandType.Text;
                  da.SelectCommand.CommandText = itemquery;
-                 da.Fill(newdbpricecom);
+                 da.Fill(newdbitemmaster);
                  da.SelectCommand.CommandText = inkitem;
                  da.Fill(newdbinkitem);
                  da.SelectCommand.CommandText = inkassoc;
@@ -724,7 +720,7 @@ namespace DravoLia.Core
                  // Rows are paired by position, not by Item_Code. Row i of the working file is set
                  // against row i of otherdb and row i of the backup. Positions inside the backup's
                  // row count become price updates, and later ones become inserts.
-                 foreach (DataRow dr in newdbpricecom.Rows)
+                 foreach (DataRow dr in newdbitemmaster.Rows)
                  {
                      strcheckitemmaster = dr["Item_Code"].ToString();
                      ddest = Convert.ToDouble(dr["Price"]);
@@ -756,7 +752,7 @@ namespace DravoLia.Core
                                      condest.Open();
                                      cmd.Connection = condest;
                                      cmd.CommandType = CommandType.Text;
-                                     cmd.CommandText = upadatePrice;
+                                     cmd.CommandText = updatePrice;
                                      cmd.Parameters.AddWithValue("@price", ddest);
                                      cmd.Parameters.AddWithValue("@code", strcheckitemmaster);
                                      strTable = cmd.ExecuteNonQuery().ToString();
@@ -795,8 +791,8 @@ namespace DravoLia.Core
                  }
 
                  //Ink_Item check
-                 int dtasw1count = dtasw1.Rows.Count;
-                 int inkitemnumberdta1iteratorcount = 0;
+                 int destinkitemcount = dtdestinkitem.Rows.Count;
+                 int inkitemiteratorcount = 0;
                  // Copies Ink_Item rows from the working file into the backup, with one connection
                  // per row; an error stops the merge. As for Item_Master, positions inside the backup's
                  // row count update the row of the same Ink_id, and later ones are inserted. The
@@ -817,7 +813,7 @@ namespace DravoLia.Core
                              condest.Open();
                              cmd.Connection = condest;
                              cmd.CommandType = CommandType.Text;
-                             if (inkitemnumberdta1iteratorcount++ < dtasw1count)
+                             if (inkitemiteratorcount++ < destinkitemcount)
                              {
                                  cmd.CommandText = updateInkItemNum;
                              }
@@ -842,7 +838,7 @@ namespace DravoLia.Core
                  //inkassoc check
              
                  
-                 int dtasw2counter = dtasw.Rows.Count;
+                 int destinkassoccount = dtdestinkassoc.Rows.Count;
                  int inkassociteratorcount = 0;
                  // Same pattern for Ink_Assoc. Every numeric column must be non-null, since the
                  // conversions below run outside the try.
@@ -859,7 +855,7 @@ namespace DravoLia.Core
                      double gallonkg5 = Convert.ToDouble(dr["5Gall(KG)"]);
                      string desc=dr["Item_Desc"].ToString();
                      int itemmasterid=Convert.ToInt32(dr["Item_Master_ID"]);
-                     int inkidinkwdtable = Convert.ToInt32(dr["Ink_id"]);
+                     int inkid = Convert.ToInt32(dr["Ink_id"]);
 
                      using (OleDbConnection condest = new OleDbConnection(con))
                      {
@@ -869,7 +865,7 @@ namespace DravoLia.Core
                              condest.Open();
                              cmd.Connection = condest;
                              cmd.CommandType = CommandType.Text;
-                             if (inkassociteratorcount++ < dtasw2counter)
+                             if (inkassociteratorcount++ < destinkassoccount)
                              {
                                  cmd.CommandText = updateInkAssoc;
                              }
@@ -887,10 +883,7 @@ namespace DravoLia.Core
                              cmd.Parameters.AddWithValue("@fivegallonkg", gallonkg5);
                              cmd.Parameters.AddWithValue("@itemdesc", desc);
                              cmd.Parameters.AddWithValue("@itemMaster", itemmasterid);
-                             // Binding is by position, so the repeated "@itemdesc" name does no
-                             // harm. This value fills the eleventh placeholder, @inkid, in both
-                             // the insert and the update text.
-                             cmd.Parameters.AddWithValue("@itemdesc", inkidinkwdtable);
+                             cmd.Parameters.AddWithValue("@inkid", inkid);
                              cmd.Parameters.AddWithValue("@id", id);
                              strTable = cmd.ExecuteNonQuery().ToString();
                          }
@@ -903,13 +896,11 @@ namespace DravoLia.Core
 
                  // Runs only after all three merge loops. Errors from File.Delete and File.Copy
                  // are not caught and reach the caller.
-                 string myothdestination = "E:\\BrideZa.mdb";
-                     if (System.IO.File.Exists(myothdestination))
+                     if (System.IO.File.Exists(mydb))
                      {
-                         System.IO.File.Delete(myothdestination);
+                         System.IO.File.Delete(mydb);
                      }
-                 string othdestination="E:\\BrideZa.mdb";
-                 System.IO.File.Copy(source, othdestination, true);
+                 System.IO.File.Copy(source, mydb, true);
                 
                  // The caller gets the Item_Master rows of otherdb, not the merged result.
                  return dtsource;
