@@ -142,7 +142,7 @@ namespace TaldeLix
         private void button3_Click(object sender, EventArgs e)
         {
             DataTable ProductTable = objProductAccess.GetPantone();
-            dpdw_pallet.DataSource = GetComboBoxedDataTable(ProductTable, "PantoneId", "Pantone_Name", "0", "--- Select Pantone ---"); ;
+            dpdw_pallet.DataSource = GetComboBoxedDataTable(ProductTable, "PantoneId", "Pantone_Name", "0", "--- Select Pantone ---");
             dpdw_pallet.DisplayMember = "Pantone_Name";
             dpdw_pallet.ValueMember = "PantoneId";
             Aboutus.Visible = true;
@@ -184,7 +184,7 @@ namespace TaldeLix
             Item_grid.Columns["Percentage %"].Width = 150;
             Item_grid.Columns["Weight"].FormatString = "{0:#,0.00000}";
             (Item_grid.Columns["Weight"] as GridViewDecimalColumn).DecimalPlaces = 3;
-            ((GridViewDecimalColumn)Item_grid.Columns["Weight"]).FormatString = "{0:#,0.000}";
+            Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
             foreach (var item in this.Item_grid.Columns)
             {
                 item.ReadOnly = item.Name != "Weight";
@@ -217,7 +217,7 @@ namespace TaldeLix
 
         private void radButton1_Click_1(object sender, EventArgs e)
         {
-            string status = objProductAccess.UpdatePrice(txt_ItemMasterId.Text, txt_price.Text, txt_desc.Text, txt_item.Text);
+            objProductAccess.UpdatePrice(txt_ItemMasterId.Text, txt_price.Text, txt_desc.Text, txt_item.Text);
             var dataTable = objProductAccess.MstGrid();
             
             txt_item.Visible = false;
@@ -271,7 +271,7 @@ namespace TaldeLix
 
         private void btn_Update_Click(object sender, EventArgs e)
         {
-            string status = objProductAccess.UpdatePrice(txt_ItemMasterId.Text, txt_price.Text, txt_desc.Text, txt_item.Text);
+            objProductAccess.UpdatePrice(txt_ItemMasterId.Text, txt_price.Text, txt_desc.Text, txt_item.Text);
             var dataTable = objProductAccess.MstGrid();
             txt_item.Visible = false;
             txt_price.Visible = false;
@@ -368,7 +368,6 @@ namespace TaldeLix
                         else
                             price1 = 0;
                         price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
-                        price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
                         dtable1.Rows[removeEnd1]["Percentage %"] = price1;
                         removeEnd1++;
                     }
@@ -381,7 +380,7 @@ namespace TaldeLix
                     Item_grid.Columns["Percentage %"].Width = 150;
                     Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     (Item_grid.Columns["Weight"] as GridViewDecimalColumn).DecimalPlaces = 3;
-                    ((GridViewDecimalColumn)Item_grid.Columns["Weight"]).FormatString = "{0:#,0.000}";
+                    Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     foreach (var item in this.Item_grid.Columns)
                     {
                         item.ReadOnly = item.Name != "Weight";
@@ -450,7 +449,7 @@ namespace TaldeLix
                     Item_grid.Columns[4].Width = 150;
                     Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     (Item_grid.Columns["Weight"] as GridViewDecimalColumn).DecimalPlaces = 3;
-                    ((GridViewDecimalColumn)Item_grid.Columns["Weight"]).FormatString = "{0:#,0.000}";
+                    Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     foreach (var item in this.Item_grid.Columns)
                     {
                         item.ReadOnly = item.Name != "Weight";
@@ -519,7 +518,6 @@ namespace TaldeLix
                             else
                                 price1 = 0;
                             price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
-                            price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
                             dtable1.Rows[removeEnd1]["Percentage %"] = price1;
                             removeEnd1++;
                         }
@@ -533,7 +531,7 @@ namespace TaldeLix
                         Item_grid.Columns["Percentage %"].Width = 150;
                         Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                         (Item_grid.Columns["Weight"] as GridViewDecimalColumn).DecimalPlaces = 3;
-                        ((GridViewDecimalColumn)Item_grid.Columns["Weight"]).FormatString = "{0:#,0.000}";
+                        Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                         foreach (var item in this.Item_grid.Columns)
                         {
                             item.ReadOnly = item.Name != "Weight";
@@ -634,7 +632,7 @@ namespace TaldeLix
                     Item_grid.Columns["Percentage %"].Width = 150;
                     Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     (Item_grid.Columns["Weight"] as GridViewDecimalColumn).DecimalPlaces = 3;
-                    ((GridViewDecimalColumn)Item_grid.Columns["Weight"]).FormatString = "{0:#,0.000}";
+                    Item_grid.Columns["Weight"].FormatString = "{0:#,0.000}";
                     foreach (var item in this.Item_grid.Columns)
                     {
                         item.ReadOnly = item.Name != "Weight";
@@ -645,7 +643,6 @@ namespace TaldeLix
 
         private void MstGrid_CommandCellClick(object sender, EventArgs e)
         {
-            int i = this.MstGrid.CurrentRow.Index;
             txt_ItemMasterId.Text = this.MstGrid.CurrentRow.Cells["Item Master Id"].Value.ToString();
             txt_item.Text = this.MstGrid.CurrentRow.Cells["Ink Number"].Value.ToString();
             txt_desc.Text = this.MstGrid.CurrentRow.Cells["Description"].Value.ToString();
@@ -658,13 +655,12 @@ namespace TaldeLix
 
         private void btn_save_Click_1(object sender, EventArgs e)
         {
-            string selinkname = dpdw_inknum.Text.ToString();
+            string selinkname = dpdw_inknum.Text;
             DataTable ds = objProductAccess.CheckInkNumber(selinkname);
-            var value = ds.Rows.Count;
-            if (value == 0)
+            if (ds.Rows.Count == 0)
             {
-                string status1 = objProductAccess.Insert_Custom_Ink_Number(dpdw_inknum.Text.ToString());
-                 DataTable dscustomInk = objProductAccess.splgetcustominkId(dpdw_inknum.Text.ToString());
+                objProductAccess.Insert_Custom_Ink_Number(dpdw_inknum.Text);
+                 DataTable dscustomInk = objProductAccess.splgetcustominkId(dpdw_inknum.Text);
                 string inkid = dscustomInk.Rows[0]["Custom_Ink_ID"].ToString();
                 string containerSize = dpdw_containersize.SelectedValue.ToString();
                 double sumTotal = 0;
@@ -674,14 +670,12 @@ namespace TaldeLix
                     string description = this.Item_grid.Rows[i].Cells["Description"].Value.ToString();
                     double weight = Convert.ToDouble(this.Item_grid.Rows[i].Cells["Weight"].Value);
                     double price = Convert.ToDouble(this.Item_grid.Rows[i].Cells["Price"].Value);
-                    string incultmasterId = objProductAccess.gallon(inkid ,itemnumber, description, weight, price, containerSize).ToString();
+                    objProductAccess.gallon(inkid ,itemnumber, description, weight, price, containerSize);
                     sumTotal = weight + sumTotal;
                 }
                 double percentage = 0;
                 int value3 = 0;
-                DataTable cases = new DataTable();
-                
-                cases = objProductAccess.Get_Customcalctogrid(inkid, containerSize);
+                DataTable cases = objProductAccess.Get_Customcalctogrid(inkid, containerSize);
                 cases.Columns.Add("Percentage %", typeof(double));
                 foreach (DataRow dRow in cases.Rows)
                 {
@@ -713,13 +707,13 @@ namespace TaldeLix
 
         private void btn_Update_Click_2(object sender, EventArgs e)
         {
-            if(((String)txt_price.Text=="" && (String)txt_desc.Text !="" )&&((String)txt_item.Text !="" ))
+            if((txt_price.Text=="" && txt_desc.Text !="" )&&(txt_item.Text !="" ))
             {
                 MessageBox.Show("Text box can not be empty");
             }
-            if (((String)txt_price.Text != "" && (String)txt_desc.Text != "") && ((String)txt_item.Text != ""))
+            if ((txt_price.Text != "" && txt_desc.Text != "") && (txt_item.Text != ""))
             {
-                string status = objProductAccess.UpdatePrice(txt_ItemMasterId.Text, txt_price.Text, txt_desc.Text, txt_item.Text);
+                objProductAccess.UpdatePrice(txt_ItemMasterId.Text, txt_price.Text, txt_desc.Text, txt_item.Text);
                 var dataTable = objProductAccess.MstGrid();
                 MstGrid.DataSource = dataTable;
                 MstGrid.Columns[0].Width = 120;
@@ -744,7 +738,7 @@ namespace TaldeLix
             double singleKG = 0.453592;
             double total = 0;
             double weightRate = 0;
-            int rowCount = int.Parse(Item_grid.Rows.Count.ToString());
+            int rowCount = Item_grid.Rows.Count;
             var contSize = dpdw_containersize.SelectedItem.ToString();
             for (int i = 0; i < rowCount; i++)
             {
@@ -873,7 +867,7 @@ namespace TaldeLix
             else {
                 string filePath;
 
-                filePath = @"C:\temp\PriceBill_" + DateTime.Now.Ticks.ToString() + ".pdf".ToString();
+                filePath = @"C:\temp\PriceBill_" + DateTime.Now.Ticks.ToString() + ".pdf";
                 // The folder may be missing on a new machine, and the file cannot be made without it.
                 Directory.CreateDirectory(@"C:\temp");
                 iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 10, 10, 10, 10);
@@ -944,7 +938,7 @@ namespace TaldeLix
                     // Releases the file when the bill fails half way; after Close it is already shut.
                     stream.Dispose();
                 }
-                System.Diagnostics.Process.Start(filePath.ToString());
+                System.Diagnostics.Process.Start(filePath);
             }
         }
     }
