@@ -61,7 +61,7 @@ namespace TaldeLix
             string path = Path.Combine(Path.GetTempPath(), Path.GetFileName(new Uri(url).LocalPath));
             WebClient client = new WebClient();
             client.DownloadFileCompleted += (sender, e) =>
-                owner.OnDownloadInstallerinished(new DownloadInstallerInfo { error = e.Error != null || e.Cancelled, path = path });
+                owner.OnDownloadInstallerFinished(new DownloadInstallerInfo { error = e.Error != null || e.Cancelled, path = path });
             client.DownloadFileAsync(new Uri(url), path);
         }
     }

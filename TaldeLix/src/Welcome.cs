@@ -18,7 +18,7 @@ namespace TaldeLix
         private string errormessage = null;
         Installer1 id = new Installer1();
         DataTable pdftable = new DataTable();
-        Downloadloding frmLoading = new Downloadloding();
+        DownloadLoading frmLoading = new DownloadLoading();
         public Welcome()
         {
             InitializeComponent();
@@ -154,26 +154,26 @@ namespace TaldeLix
             dpdw_containersize.DataSource = sizeDataTable;
             dpdw_containersize.DisplayMember = "Size";
             dpdw_containersize.ValueMember = "Size";
-            string txtChild = dpdw_inknum.SelectedValue.ToString();
+            string inkId = dpdw_inknum.SelectedValue.ToString();
             string containersize = dpdw_containersize.SelectedItem.ToString();
-            DataTable dtable1 = objProductAccess.GetInkItemToGrid(txtChild, containersize);
+            DataTable dtable1 = objProductAccess.GetInkItemToGrid(inkId, containersize);
             double sum = 0;
             foreach (DataRow dRow in dtable1.Rows)
             {
                 double wt = Convert.ToDouble(dRow["Weight"]);
                 sum = (wt) + sum;
             }
-            double price = 0;
-            int removeEnd = 0;
+            double percentage = 0;
+            int rowIndex = 0;
             dtable1.Columns.Add("Percentage %", typeof(double));
             foreach (DataRow dRow in dtable1.Rows)
             {
                 double wt = Convert.ToDouble(dRow["Weight"].ToString());
                 double cwt = wt * 100;
-                price = cwt / sum;
-                price = System.Math.Round(price, 2, MidpointRounding.AwayFromZero);
-                dtable1.Rows[removeEnd][4] = price;
-                removeEnd++;
+                percentage = cwt / sum;
+                percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
+                dtable1.Rows[rowIndex][4] = percentage;
+                rowIndex++;
             }
           
             Item_grid.DataSource = dtable1;
@@ -311,7 +311,7 @@ namespace TaldeLix
                  }
             else
             {
-                string txtChild = dpdw_inknum.SelectedValue.ToString();
+                string inkId = dpdw_inknum.SelectedValue.ToString();
                 string containersize = dpdw_containersize.SelectedItem.ToString();
 
                
@@ -319,7 +319,7 @@ namespace TaldeLix
                 if (dpdw_pallet.SelectedIndex == 3)
                 {
 
-                    DataTable dtable1 = objProductAccess.CustomInkid(txtChild, containersize);
+                    DataTable dtable1 = objProductAccess.CustomInkid(inkId, containersize);
                     decimal sum = 0;
                     decimal wt;
                     decimal wt1;
@@ -356,20 +356,20 @@ namespace TaldeLix
                     txt_wpg.Text = sum.ToString();
                     txt_cost.Text = subtotal.ToString();
 
-                    decimal price1 = 0;
-                    int removeEnd1 = 0;
+                    decimal percentage = 0;
+                    int rowIndex = 0;
                     dtable1.Columns.Add("Percentage %", typeof(decimal));
                     foreach (DataRow dRow in dtable1.Rows)
                     {
                         wt1 = Convert.ToDecimal(dRow["Weight"].ToString());
                         decimal cwt1 = wt1 * 100;
                         if (sum != 0)
-                            price1 = cwt1 / sum;
+                            percentage = cwt1 / sum;
                         else
-                            price1 = 0;
-                        price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
-                        dtable1.Rows[removeEnd1]["Percentage %"] = price1;
-                        removeEnd1++;
+                            percentage = 0;
+                        percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
+                        dtable1.Rows[rowIndex]["Percentage %"] = percentage;
+                        rowIndex++;
                     }
 
                     Item_grid.DataSource = dtable1;
@@ -388,7 +388,7 @@ namespace TaldeLix
 
                 }
                 else {
-                    DataTable dtable1 = objProductAccess.GetInkItemToGrid(txtChild, containersize);
+                    DataTable dtable1 = objProductAccess.GetInkItemToGrid(inkId, containersize);
                     decimal sum = 0;
                     decimal wt;
                     decimal wt1;
@@ -425,20 +425,20 @@ namespace TaldeLix
                     txt_wpg.Text = sum.ToString();
                     txt_cost.Text = subtotal.ToString();
 
-                    decimal price1 = 0;
-                    int removeEnd1 = 0;
+                    decimal percentage = 0;
+                    int rowIndex = 0;
                     dtable1.Columns.Add("Percentage %", typeof(decimal));
                     foreach (DataRow dRow in dtable1.Rows)
                     {
                         wt1 = Convert.ToDecimal(dRow["Weight"].ToString());
                         decimal cwt1 = wt1 * 100;
                         if (sum != 0)
-                            price1 = cwt1 / sum;
+                            percentage = cwt1 / sum;
                         else
-                            price1 = 0;
-                        price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
-                        dtable1.Rows[removeEnd1]["Percentage %"] = price1;
-                        removeEnd1++;
+                            percentage = 0;
+                        percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
+                        dtable1.Rows[rowIndex]["Percentage %"] = percentage;
+                        rowIndex++;
                     }
                     
                     Item_grid.DataSource = dtable1;
@@ -462,14 +462,14 @@ namespace TaldeLix
         {
             if (dpdw_containersize.SelectedItems.Count > 0)
             {
-                string txtChild = dpdw_inknum.SelectedValue.ToString();
+                string inkId = dpdw_inknum.SelectedValue.ToString();
                 string containersize = dpdw_containersize.SelectedValue.ToString();
                 if (dpdw_inknum.SelectedIndex != 0 && dpdw_containersize.SelectedIndex != 0)
                 {
                     
                     if (dpdw_pallet.SelectedIndex == 3)
                     {
-                        DataTable dtable1 = objProductAccess.CustomInkid(txtChild, containersize);
+                        DataTable dtable1 = objProductAccess.CustomInkid(inkId, containersize);
                         decimal sum = 0;
                         decimal wt;
                         decimal wt1;
@@ -506,20 +506,20 @@ namespace TaldeLix
                         txt_wpg.Text = sum.ToString();
                         txt_cost.Text = subtotal.ToString();
 
-                        decimal price1 = 0;
-                        int removeEnd1 = 0;
+                        decimal percentage = 0;
+                        int rowIndex = 0;
                         dtable1.Columns.Add("Percentage %", typeof(decimal));
                         foreach (DataRow dRow in dtable1.Rows)
                         {
                             wt1 = Convert.ToDecimal(dRow["Weight"].ToString());
                             decimal cwt1 = wt1 * 100;
                             if (sum != 0)
-                                price1 = cwt1 / sum;
+                                percentage = cwt1 / sum;
                             else
-                                price1 = 0;
-                            price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
-                            dtable1.Rows[removeEnd1]["Percentage %"] = price1;
-                            removeEnd1++;
+                                percentage = 0;
+                            percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
+                            dtable1.Rows[rowIndex]["Percentage %"] = percentage;
+                            rowIndex++;
                         }
 
 
@@ -539,7 +539,7 @@ namespace TaldeLix
                     }
                     else
                     {
-                        DataTable dtable1 = objProductAccess.GetInkItemToGrid(txtChild, containersize);
+                        DataTable dtable1 = objProductAccess.GetInkItemToGrid(inkId, containersize);
                         decimal sum = 0;
                         decimal wt;
                         decimal wt1;
@@ -576,20 +576,20 @@ namespace TaldeLix
                         txt_wpg.Text = sum.ToString();
                         txt_cost.Text = subtotal.ToString();
 
-                        decimal price1 = 0;
-                        int removeEnd1 = 0;
+                        decimal percentage = 0;
+                        int rowIndex = 0;
                         dtable1.Columns.Add("Percentage %", typeof(decimal));
                         foreach (DataRow dRow in dtable1.Rows)
                         {
                             wt1 = Convert.ToDecimal(dRow["Weight"].ToString());
                             decimal cwt1 = wt1 * 100;
                             if (sum != 0)
-                                price1 = cwt1 / sum;
+                                percentage = cwt1 / sum;
                             else
-                                price1 = 0;
-                            price1 = System.Math.Round(price1, 2, MidpointRounding.AwayFromZero);
-                            dtable1.Rows[removeEnd1]["Percentage %"] = price1;
-                            removeEnd1++;
+                                percentage = 0;
+                            percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
+                            dtable1.Rows[rowIndex]["Percentage %"] = percentage;
+                            rowIndex++;
                         }
                         Item_grid.DataSource = dtable1;
                         Item_grid.Columns["Ink Number"].Width = 150;
@@ -604,24 +604,24 @@ namespace TaldeLix
                     txt_wpg.Clear();
                     txt_cost.Clear();
 
-                    DataTable dtable1 = objProductAccess.GetInkItemToGrid(txtChild, containersize);
+                    DataTable dtable1 = objProductAccess.GetInkItemToGrid(inkId, containersize);
                     double sum = 0;
                     foreach (DataRow dRow in dtable1.Rows)
                     {
                         double wt = Convert.ToDouble(dRow["Weight"]);
                         sum = (wt) + sum;
                     }
-                    double price = 0;
-                    int removeEnd = 0;
+                    double percentage = 0;
+                    int rowIndex = 0;
                     dtable1.Columns.Add("Percentage %", typeof(double));
                     foreach (DataRow dRow in dtable1.Rows)
                     {
                         double wt = Convert.ToDouble(dRow["Weight"].ToString());
                         double cwt = wt * 100;
-                        price = cwt / sum;
-                        price = System.Math.Round(price, 2, MidpointRounding.AwayFromZero);
-                        dtable1.Rows[removeEnd][4] = price;
-                        removeEnd++;
+                        percentage = cwt / sum;
+                        percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
+                        dtable1.Rows[rowIndex][4] = percentage;
+                        rowIndex++;
                     }
                     
                     Item_grid.DataSource = dtable1;
@@ -674,7 +674,7 @@ namespace TaldeLix
                     sumTotal = weight + sumTotal;
                 }
                 double percentage = 0;
-                int value3 = 0;
+                int rowIndex = 0;
                 DataTable cases = objProductAccess.Get_Customcalctogrid(inkid, containerSize);
                 cases.Columns.Add("Percentage %", typeof(double));
                 foreach (DataRow dRow in cases.Rows)
@@ -683,8 +683,8 @@ namespace TaldeLix
                     double cwt1 = weight * 100;
                     percentage = cwt1 / sumTotal;
                     percentage = System.Math.Round(percentage, 2, MidpointRounding.AwayFromZero);
-                    cases.Rows[value3]["Percentage %"] = percentage;
-                    value3++;
+                    cases.Rows[rowIndex]["Percentage %"] = percentage;
+                    rowIndex++;
                 }
                    
 
@@ -808,7 +808,7 @@ namespace TaldeLix
             bool result = DialogResult.Yes == MessageBox.Show(this, message, "Check for updates", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if(result)
             {
-                frmLoading = new Downloadloding();
+                frmLoading = new DownloadLoading();
                 frmLoading.Show();
             }
             else
@@ -818,7 +818,7 @@ namespace TaldeLix
             return result;
         }
 
-        public void OnDownloadInstallerinished(DownloadInstallerInfo info)
+        public void OnDownloadInstallerFinished(DownloadInstallerInfo info)
         {
             frmLoading.Close();
             if (info.error)
@@ -884,16 +884,16 @@ namespace TaldeLix
                     doc.Add(gif);
 
                     iTextSharp.text.pdf.BaseFont bf = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.TIMES_ROMAN, iTextSharp.text.pdf.BaseFont.CP1252, false);
-                    iTextSharp.text.Font fontComputerier12 = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.ITALIC);
-                    iTextSharp.text.Font fontComputerier = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.BOLD);
-                    iTextSharp.text.Font fontComputerier1 = iTextSharp.text.FontFactory.GetFont("Verdana", 7.5f, iTextSharp.text.Font.NORMAL);
-                    iTextSharp.text.Font fontComputer15italic = iTextSharp.text.FontFactory.GetFont("Century", 17, iTextSharp.text.Font.BOLD);
-                    fontComputer15italic.SetStyle("Bold");
+                    iTextSharp.text.Font fontItalic = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.ITALIC);
+                    iTextSharp.text.Font fontBold = iTextSharp.text.FontFactory.GetFont("Century", 10, iTextSharp.text.Font.BOLD);
+                    iTextSharp.text.Font fontCell = iTextSharp.text.FontFactory.GetFont("Verdana", 7.5f, iTextSharp.text.Font.NORMAL);
+                    iTextSharp.text.Font fontTitle = iTextSharp.text.FontFactory.GetFont("Century", 17, iTextSharp.text.Font.BOLD);
+                    fontTitle.SetStyle("Bold");
                     iTextSharp.text.Paragraph para8 = new iTextSharp.text.Paragraph("\n\n\n________________________________________________________________________________________");
                     doc.Add(para8);
 
                     iTextSharp.text.Paragraph para = new iTextSharp.text.Paragraph("\n\n\n");
-                    iTextSharp.text.Paragraph name = new iTextSharp.text.Paragraph("\n                    Pallet :  " + dpdw_pallet.Text + "                                Ink Number :  " + dpdw_inknum.Text + "                                Size :  " + dpdw_containersize.Text, fontComputerier);
+                    iTextSharp.text.Paragraph name = new iTextSharp.text.Paragraph("\n                    Pallet :  " + dpdw_pallet.Text + "                                Ink Number :  " + dpdw_inknum.Text + "                                Size :  " + dpdw_containersize.Text, fontBold);
                     doc.Add(para);
                     doc.Add(name);
 
@@ -904,22 +904,22 @@ namespace TaldeLix
                     table.SpacingAfter = 30f;
                 
                     iTextSharp.text.pdf.PdfPCell celln = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("      Ink Number                     Description                                Weight                          Percentage %  ",
-                              fontComputerier));
+                              fontBold));
                     celln.Colspan = 4;
                     celln.FixedHeight = 20f;
                     table.AddCell(celln);
                     for (int i = 0; i < (Item_grid.RowCount); i++)
                     {
-                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Ink Number"].Value.ToString(), fontComputerier1));
-                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Description"].Value.ToString(), fontComputerier1));
-                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Weight"].Value.ToString(), fontComputerier1));
-                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Percentage %"].Value.ToString(), fontComputerier1));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Ink Number"].Value.ToString(), fontCell));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Description"].Value.ToString(), fontCell));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Weight"].Value.ToString(), fontCell));
+                        table.AddCell(new iTextSharp.text.Phrase(this.Item_grid.Rows[i].Cells["Percentage %"].Value.ToString(), fontCell));
                     }
                 
                     doc.Add(table);
                     iTextSharp.text.pdf.PdfPTable table2 = new iTextSharp.text.pdf.PdfPTable(4);
                     iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("                                                                                  Total Weight : " + txt_wpg.Text +
-                        "            Total Cost : " + txt_cost.Text + "  ", fontComputerier));
+                        "            Total Cost : " + txt_cost.Text + "  ", fontBold));
                     cell.Colspan = 4;
                     cell.FixedHeight = 18f;
                     table2.AddCell(cell);

@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace TaldeLix
 {
-    public partial class Downloadloding : Form
+    public partial class DownloadLoading : Form
     {
-        public Downloadloding()
+        public DownloadLoading()
         {
             InitializeComponent();
         }

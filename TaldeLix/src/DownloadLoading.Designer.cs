@@ -1,6 +1,6 @@
 namespace TaldeLix
 {
-    partial class Downloadloding
+    partial class DownloadLoading
     {
         /// <summary>
         /// Required designer variable.
@@ -40,12 +40,12 @@ namespace TaldeLix
             this.label1.Text = "Downloading the newest version, please wait...";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // Downloadloding
+            // DownloadLoading
             // 
             this.ClientSize = new System.Drawing.Size(460, 120);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Name = "Downloadloding";
+            this.Name = "DownloadLoading";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TaldeLix";
             this.ResumeLayout(false);
