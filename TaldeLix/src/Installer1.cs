@@ -18,7 +18,6 @@ namespace TaldeLix
     [RunInstaller(true)]
     public class Installer1 : Installer
     {
-        string tSS;
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -36,11 +35,11 @@ namespace TaldeLix
         private System.ComponentModel.IContainer components = null;
         string temp = @"C:\temp";
         /// <summary>
-        /// targetDir holds a copy of the database as installed; targetDir1 holds the copy saved at
+        /// targetDir holds a copy of the database as installed; backupDir holds the copy saved at
         /// uninstall.
         /// </summary>
         string targetDir = @"C:\temp\TaldeLix";
-        string targetDir1 = @"C:\temp\TaldeLixback";
+        string backupDir = @"C:\temp\TaldeLixback";
         public Installer1()
         {
             InitializeComponent();
@@ -59,16 +58,16 @@ namespace TaldeLix
             // Later lines join file names to this value by plain concatenation, so it is expected
             // to end with a backslash.
             var appFile = Context.Parameters["targetdir"];
-            string sourcePath = @Path.Combine(appFile,"BrideZa.mdb");
-            string targetPath = Path.Combine(@targetDir1, "BrideZa.mdb");
+            string sourcePath = Path.Combine(appFile,"BrideZa.mdb");
+            string targetPath = Path.Combine(backupDir, "BrideZa.mdb");
             string destFile;
             // Create a new target folder, if necessary.
-            if (!Directory.Exists(@targetDir1))
+            if (!Directory.Exists(backupDir))
             {
                 // File.Copy does not create missing folders, so the folder must exist first.
-                Directory.CreateDirectory(@targetDir1);
+                Directory.CreateDirectory(backupDir);
             }
-            destFile = @targetDir1+"BrideZa.mdb";
+            destFile = backupDir + "BrideZa.mdb";
             if (File.Exists(destFile))
             {
                 File.Delete(destFile);
@@ -78,9 +77,8 @@ namespace TaldeLix
             {
                  File.Copy(sourcePath, targetPath, true);
             }
-            var value = Context.Parameters["targetdir"];
             string sourceFile2;
-            sourceFile2 = value + "BrideZa.mdb";
+            sourceFile2 = appFile + "BrideZa.mdb";
             // The installed database is deleted only after it has been copied to the backup.
             if (File.Exists(sourceFile2))
             {
@@ -91,12 +89,11 @@ namespace TaldeLix
         {
             base.Install(stateSaver);
             var value = Context.Parameters["targetdir"];
-            tSS = value;
             string targetExe = string.Format("{0}TaldeLix.exe", value);
             // The logopath and dbpath keys must already exist in TaldeLix.exe.config; Settings[key]
             // returns null for a missing key.
             System.Configuration.Configuration configuration = System.Configuration.ConfigurationManager.OpenExeConfiguration(targetExe);
-            configuration.AppSettings.Settings["logopath"].Value = @value+"logo.png";
+            configuration.AppSettings.Settings["logopath"].Value = value + "logo.png";
             configuration.AppSettings.Settings["dbpath"].Value = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + value + "BrideZa.mdb;Jet OLEDB:Database Password= <database-password>;" +
                                 "Persist Security Info=True";
             configuration.Save();
@@ -107,7 +104,7 @@ namespace TaldeLix
             {
                // The folder exists only if an earlier Install reached its final copy step, which
                // left the snapshot there.
-               if(Directory.Exists(@targetDir))
+               if(Directory.Exists(targetDir))
                 {
                     string targetpath = @"C:\temp\TaldeLix\BrideZa.mdb";
                     string backuppath = @"C:\temp\TaldeLixback\BrideZa.mdb";
@@ -122,19 +119,14 @@ namespace TaldeLix
                     string selectStr = "select * from Item_Master";
                     string selectStr2 = "select * from CustomInkItem ";
                     string selectStr3 = "select * from CustomItem";
-                    string uqueryCusInkItem = "Update Item_Master  set  Price = @price  Where [Item_Code]= @code";
-                    string iqueryInkAssoc = "Update Ink_Assoc set [Ink_item]= @inkitem, [Gallon(Lbs)]= @gallonlbs,  [Quart(Lbs)]=@quartlbs, [Pint(Grams)]= @pintgrams,[Gallon(Grams)]=@gollongms , [Quart(Grams)]=@quargrams, [5 Gallon(Lbs)]=@fgallonlbs, [5Gall(KG)]=@fivegallonkg ,[Item_Desc]=@itemdesc,[Item_Master_ID]= @itemMaster, [Ink_id]= @inkid  Where [ID] =@id";
+                    string updatePrice = "Update Item_Master  set  Price = @price  Where [Item_Code]= @code";
                     string iqueryCustomItem = "INSERT INTO CustomItem ( [Custom_Ink _Id],[Custom_item],  [Custom_Desc], [Custom_price],[Gallon(Lbs)],  [Quart(Lbs)], [Pint(Grams)], [Gallon(Grams)] ,[Quart(Grams)], [5 Gallon(Lbs)] ,[5Gall(KG)]) VALUES ( @CustInkid ,@inkitem,  @itemdesc, @price,  @gallonlbs,   @quartlbs,   @pintgrams ,   @gollongms,  @quargrams, @fgallonlbs, @fivegallonkg )";
                    string iqueryCustomInkItem = "INSERT INTO CustomInkItem  ([Custom_Ink_Number]) VALUES (@custinknumber)";
                     string buffer = "";
 
                     DataTable masterdt = new DataTable();
                     DataTable backupdt = new DataTable();
-                    DataTable inkasdt = new DataTable();
-                    DataTable inkitmdt = new DataTable();
-                    DataTable custominkdt = new DataTable();
                     DataTable custominkAllDt = new DataTable();
-                    DataTable customItemAllDt = new DataTable();
                     DataTable CustomItemDt = new DataTable();
 
                     using (System.Data.OleDb.OleDbDataAdapter OLEDBSa = new System.Data.OleDb.OleDbDataAdapter())
@@ -165,7 +157,7 @@ namespace TaldeLix
                     // follow the placeholder order in the SQL.
                     foreach (DataRow dr in custominkAllDt.Rows)
                     {
-                        string custominkid = dr["Custom_Ink_Number"].ToString();
+                        string custominknumber = dr["Custom_Ink_Number"].ToString();
                         using (OleDbConnection cnn2 = new OleDbConnection(dcs))
                         {
                             OleDbCommand cmd1 = new OleDbCommand();
@@ -176,7 +168,7 @@ namespace TaldeLix
                                 cmd1.Connection = cnn2;
                                 cmd1.CommandType = CommandType.Text;
                                 cmd1.CommandText = iqueryCustomInkItem;
-                                cmd1.Parameters.AddWithValue("@custinkid", custominkid);
+                                cmd1.Parameters.AddWithValue("@custinknumber", custominknumber);
                                 buffer = cmd1.ExecuteNonQuery().ToString();
                             }
                             catch (Exception ex)
@@ -192,7 +184,7 @@ namespace TaldeLix
                         // The numbers are carried as they stand, so an empty one stays empty.
                         object custominkid = dr["Custom_Ink _Id"];
                         string custominkitem = dr["Custom_item"].ToString();
-                        string custominkdest = dr["Custom_Desc"].ToString();
+                        string custominkdesc = dr["Custom_Desc"].ToString();
                         object custominkprice = dr["Custom_price"];
                         object custominkglbs = dr["Gallon(Lbs)"];
                         object custominkqlbs = dr["Quart(Lbs)"];
@@ -213,7 +205,7 @@ namespace TaldeLix
                                 cmd1.CommandText = iqueryCustomItem;
                                 cmd1.Parameters.AddWithValue("@custinkid", custominkid);
                                 cmd1.Parameters.AddWithValue("@custinkitem", custominkitem);
-                                  cmd1.Parameters.AddWithValue("@custdest", custominkdest);
+                                  cmd1.Parameters.AddWithValue("@custdest", custominkdesc);
                                   cmd1.Parameters.AddWithValue("@custprice", custominkprice);
                                   cmd1.Parameters.AddWithValue("@custglbs", custominkglbs);
                                   cmd1.Parameters.AddWithValue("@custqlbs", custominkqlbs);
@@ -236,8 +228,8 @@ namespace TaldeLix
                     // item added after install has no snapshot row and is left as it is.
                     foreach (DataRow dr in backupdt.Rows)
                     {
-                        string backid = dr["Item_Code"].ToString();
-                        DataRow masterrow = masterdt.Rows.Cast<DataRow>().FirstOrDefault(r => r["Item_Code"].ToString() == backid);
+                        string itemcode = dr["Item_Code"].ToString();
+                        DataRow masterrow = masterdt.Rows.Cast<DataRow>().FirstOrDefault(r => r["Item_Code"].ToString() == itemcode);
                         if (masterrow == null)
                             continue;
                         double mprice = Convert.ToDouble(masterrow["Price"]);
@@ -256,9 +248,9 @@ namespace TaldeLix
                                     cnn2.Open();
                                     cmd1.Connection = cnn2;
                                     cmd1.CommandType = CommandType.Text;
-                                    cmd1.CommandText = uqueryCusInkItem;
+                                    cmd1.CommandText = updatePrice;
                                     cmd1.Parameters.AddWithValue("@price", bprice);
-                                    cmd1.Parameters.AddWithValue("@code", backid);
+                                    cmd1.Parameters.AddWithValue("@code", itemcode);
                                     buffer = cmd1.ExecuteNonQuery().ToString();
                                 }
                                 catch (Exception ex)
