@@ -1,12 +1,10 @@
-using System.Windows.Forms;
-
 namespace TaldeLix
 {
-    public partial class DownloadLoading : Form
+    /// <summary>The Loading form, telling of the newest version's download.</summary>
+    public class DownloadLoading : Loading
     {
-        public DownloadLoading()
+        public DownloadLoading() : base("Downloading the newest version, please wait...")
         {
-            InitializeComponent();
         }
     }
 }

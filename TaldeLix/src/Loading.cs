@@ -8,5 +8,11 @@ namespace TaldeLix
         {
             InitializeComponent();
         }
+
+        /// <summary>The same form with another text.</summary>
+        protected Loading(string text) : this()
+        {
+            label1.Text = text;
+        }
     }
 }
